@@ -1,0 +1,120 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace DormeVan.WinMain
+{
+	/// <summary>
+	/// 主窗口: MDI 容器, 菜单打开研发模块的各窗口.
+	/// 静态成员是登录后的会话资料与缓存表.
+	/// </summary>
+	public class frmMain : System.Windows.Forms.Form
+	{
+		#region 会话与缓存
+		/// <summary>
+		/// App.config 中服务地址的键
+		/// </summary>
+		public const string c_ServiceUriKey = "WebServiceUri";
+
+		public static string operatorID;
+		public static string ServiceCode;
+		public static string guid;
+
+		/// <summary>
+		/// 缓存的代码表与查找表
+		/// </summary>
+		public static DataSet memoryDB;
+
+		/// <summary>
+		/// 权限对象与查询方案 (表 SecuObj)
+		/// </summary>
+		public static DataSet secuObjData;
+
+		/// <summary>
+		/// 经 WebServicesLayer 载入缓存
+		/// </summary>
+		public static void LoadCache()
+		{
+			memoryDB = WebServicesLayer.GetMemoryDB();
+			secuObjData = WebServicesLayer.GetSecuObjByCondition("WHERE 1=1");
+		}
+		#endregion
+
+		private System.Windows.Forms.MenuStrip menuMain;
+		private System.Windows.Forms.ToolStripMenuItem miRD;
+		private System.Windows.Forms.ToolStripMenuItem miWindow;
+		private System.Windows.Forms.ToolStripMenuItem miExit;
+
+		public frmMain()
+		{
+			InitializeComponent();
+		}
+
+		#region Windows Form Designer generated code
+		private void InitializeComponent()
+		{
+			this.menuMain = new System.Windows.Forms.MenuStrip();
+			this.miRD = new System.Windows.Forms.ToolStripMenuItem();
+			this.miWindow = new System.Windows.Forms.ToolStripMenuItem();
+			this.miExit = new System.Windows.Forms.ToolStripMenuItem();
+			this.menuMain.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// menuMain
+			// 
+			this.menuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+				this.miRD,
+				this.miWindow,
+				this.miExit});
+			this.menuMain.MdiWindowListItem = this.miWindow;
+			this.menuMain.Name = "menuMain";
+			// 
+			// miRD
+			// 
+			this.miRD.Name = "miRD";
+			this.miRD.Text = "研发管理";
+			// 
+			// miWindow
+			// 
+			this.miWindow.Name = "miWindow";
+			this.miWindow.Text = "窗口";
+			// 
+			// miExit
+			// 
+			this.miExit.Name = "miExit";
+			this.miExit.Text = "退出";
+			this.miExit.Click += new System.EventHandler(this.miExit_Click);
+			// 
+			// frmMain
+			// 
+			this.ClientSize = new System.Drawing.Size(1024, 700);
+			this.Controls.Add(this.menuMain);
+			this.IsMdiContainer = true;
+			this.MainMenuStrip = this.menuMain;
+			this.Name = "frmMain";
+			this.Text = "研发管理";
+			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+			this.menuMain.ResumeLayout(false);
+			this.menuMain.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+		#endregion
+
+		#region 菜单
+		/// <summary>
+		/// 在 MDI 中打开一个窗口
+		/// </summary>
+		private void ShowChild(Form child)
+		{
+			child.MdiParent = this;
+			child.Show();
+		}
+
+		private void miExit_Click(object sender, EventArgs e)
+		{
+			this.Close();
+		}
+		#endregion
+	}
+}
