@@ -445,7 +445,7 @@ namespace DormeVan.WinRD
 			}
 			if(this.mode=="M")
 			{
-                dsModule = DormeVan.WinMain.WSLayer.GetModuleByModuleID(id);
+                dsModule = WSLayer.GetModuleByModuleID(id);
 				SetControlsValue();
 			}
 

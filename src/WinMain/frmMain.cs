@@ -42,6 +42,7 @@ namespace DormeVan.WinMain
 
 		private System.Windows.Forms.MenuStrip menuMain;
 		private System.Windows.Forms.ToolStripMenuItem miRD;
+		private System.Windows.Forms.ToolStripMenuItem miModuleList;
 		private System.Windows.Forms.ToolStripMenuItem miWindow;
 		private System.Windows.Forms.ToolStripMenuItem miExit;
 
@@ -55,6 +56,7 @@ namespace DormeVan.WinMain
 		{
 			this.menuMain = new System.Windows.Forms.MenuStrip();
 			this.miRD = new System.Windows.Forms.ToolStripMenuItem();
+			this.miModuleList = new System.Windows.Forms.ToolStripMenuItem();
 			this.miWindow = new System.Windows.Forms.ToolStripMenuItem();
 			this.miExit = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuMain.SuspendLayout();
@@ -71,8 +73,16 @@ namespace DormeVan.WinMain
 			// 
 			// miRD
 			// 
+			this.miRD.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+				this.miModuleList});
 			this.miRD.Name = "miRD";
 			this.miRD.Text = "研发管理";
+			// 
+			// miModuleList
+			// 
+			this.miModuleList.Name = "miModuleList";
+			this.miModuleList.Text = "模块管理";
+			this.miModuleList.Click += new System.EventHandler(this.miModuleList_Click);
 			// 
 			// miWindow
 			// 
@@ -109,6 +119,11 @@ namespace DormeVan.WinMain
 		{
 			child.MdiParent = this;
 			child.Show();
+		}
+
+		private void miModuleList_Click(object sender, EventArgs e)
+		{
+			ShowChild(new DormeVan.WinRD.frmModuleList());
 		}
 
 		private void miExit_Click(object sender, EventArgs e)
