@@ -10,11 +10,16 @@ namespace WinRD.Tests
 	/// <summary>
 	/// Answers the modal dialogs (message boxes) the code under test opens, so nothing blocks:
 	/// a WinForms timer finds the modal form and sets its DialogResult. Records each box's text.
+	/// A file dialog (Mono's) gets FileName typed in and its Open/Save button clicked; any other
+	/// modal form is handed once to OnForm, which drives and closes it.
 	/// </summary>
 	public sealed class DialogAnswerer : IDisposable
 	{
 		public readonly List<string> Texts = new List<string>();
 		public DialogResult Answer;
+		public string FileName;
+		public Action<Form> OnForm;
+		private readonly HashSet<Form> handed = new HashSet<Form>();
 		private readonly Timer timer = new Timer();
 
 		public DialogAnswerer(DialogResult answer = DialogResult.Yes)
@@ -26,12 +31,34 @@ namespace WinRD.Tests
 				foreach(Form f in new List<Form>(EnumerateOpenForms()))
 				{
 					if(!f.Modal || f.DialogResult != DialogResult.None) continue;
-					FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-					Texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+					FileDialog fileDialog = Field(f, "owner") as FileDialog;
+					if(fileDialog != null)
+					{
+						((ComboBox)Field(fileDialog, "fileNameComboBox")).Text = FileName;
+						((Button)Field(fileDialog, "openSaveButton")).PerformClick();
+						continue;
+					}
+					string text = (string)Field(f, "msgbox_text");
+					if(text == null && OnForm != null)
+					{
+						if(handed.Add(f)) OnForm(f);
+						continue;
+					}
+					Texts.Add(text ?? f.Text);
 					f.DialogResult = Answer;
 				}
 			};
 			timer.Start();
+		}
+
+		private static object Field(object o, string name)
+		{
+			for(Type t = o.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo field = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+				if(field != null) return field.GetValue(o);
+			}
+			return null;
 		}
 
 		private static IEnumerable<Form> EnumerateOpenForms()
