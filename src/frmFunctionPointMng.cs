@@ -1580,8 +1580,7 @@ namespace DormeVan.WinRD
                 // product.
                 this.UCModeule.ResetValueMember();
                 this.UCModeule.Text = " ";
-                string sProduct = this.UCProduct.Text;
-                // The module filter is built from the product combo's Text, not its Value.
+                string sProduct = Convert.ToString(this.UCProduct.Value);
                 string sFilter = "WHERE ProductID = '" + EscapeSql(sProduct) + "'";
                 this.dsModule = WSLayer.GetModuleByCondition(sFilter);
                 // When the product has no modules, the module list is left as it was.
