@@ -29,8 +29,8 @@ namespace DormeVan.WinMain
 			// 
 			// UBSave
 			// 
-			this.UBSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.UBSave.Location = new System.Drawing.Point(520, 400);
+			this.UBSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.UBSave.Location = new System.Drawing.Point(520, 8);
 			this.UBSave.Name = "UBSave";
 			this.UBSave.Size = new System.Drawing.Size(80, 26);
 			this.UBSave.TabIndex = 100;
@@ -38,9 +38,9 @@ namespace DormeVan.WinMain
 			// 
 			// UBClose
 			// 
-			this.UBClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.UBClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.UBClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.UBClose.Location = new System.Drawing.Point(610, 400);
+			this.UBClose.Location = new System.Drawing.Point(610, 8);
 			this.UBClose.Name = "UBClose";
 			this.UBClose.Size = new System.Drawing.Size(80, 26);
 			this.UBClose.TabIndex = 101;

@@ -60,7 +60,26 @@ namespace LHHComLib
 				{
 					this.quiet = false;
 				}
-				this.CheckValue();
+				this.CheckValue(false);
+			}
+		}
+
+		/// <summary>The shown text; text set by the code is kept also when ReadOnly.</summary>
+		public override string Text
+		{
+			get { return base.Text; }
+			set
+			{
+				this.quiet = true;
+				try
+				{
+					base.Text = value;
+				}
+				finally
+				{
+					this.quiet = false;
+				}
+				this.CheckValue(false);
 			}
 		}
 
@@ -80,7 +99,7 @@ namespace LHHComLib
 			{
 				this.quiet = false;
 			}
-			this.CheckValue();
+			this.CheckValue(false);
 		}
 
 		/// <summary>Forgets the value member and clears the selection.</summary>
@@ -124,14 +143,14 @@ namespace LHHComLib
 		}
 
 		/// <summary>Raises ValueChanged when the value differs from the last one seen.</summary>
-		private void CheckValue()
+		private void CheckValue(bool byUser = true)
 		{
 			if (this.quiet)
 				return;
 			object value = this.Value;
 			if (BoundComboItems.SameValue(value, this.lastValue))
 				return;
-			if (this.ReadOnly)
+			if (this.ReadOnly && byUser)
 			{
 				// a user's change while read-only is undone
 				this.quiet = true;
