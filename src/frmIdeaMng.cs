@@ -1257,6 +1257,7 @@ namespace DormeVan.WinRD
 			this.UCContact.Size = new System.Drawing.Size(132, 21);
 			this.UCContact.TabIndex = 105;
 			this.UCContact.ValueMember = "OperatorID";
+			this.UCContact.ValueChanged += new System.EventHandler(this.UCContact_ValueChanged);
 			// 
 			// UTEContactMsn
 			// 
@@ -1682,6 +1683,8 @@ namespace DormeVan.WinRD
 
 		private void UCContact_ValueChanged(object sender, System.EventArgs e)
 		{
+			if (UCContact.Value == null) // 清空或输入到一半时没有联系人
+				return;
 			dsOperator = new OperatorData();
 			string operatorid = UCContact.Value.ToString();
 			string ip = "WHERE OperatorID = '" + operatorid.Replace("'", "''") + "'";

@@ -43,6 +43,9 @@ namespace DormeVan.WinMain
 		private System.Windows.Forms.MenuStrip menuMain;
 		private System.Windows.Forms.ToolStripMenuItem miRD;
 		private System.Windows.Forms.ToolStripMenuItem miModuleList;
+		private System.Windows.Forms.ToolStripMenuItem miMyIdea;
+		private System.Windows.Forms.ToolStripMenuItem miIdeaList;
+		private System.Windows.Forms.ToolStripMenuItem miIdeaProcess;
 		private System.Windows.Forms.ToolStripMenuItem miWindow;
 		private System.Windows.Forms.ToolStripMenuItem miExit;
 
@@ -57,6 +60,9 @@ namespace DormeVan.WinMain
 			this.menuMain = new System.Windows.Forms.MenuStrip();
 			this.miRD = new System.Windows.Forms.ToolStripMenuItem();
 			this.miModuleList = new System.Windows.Forms.ToolStripMenuItem();
+			this.miMyIdea = new System.Windows.Forms.ToolStripMenuItem();
+			this.miIdeaList = new System.Windows.Forms.ToolStripMenuItem();
+			this.miIdeaProcess = new System.Windows.Forms.ToolStripMenuItem();
 			this.miWindow = new System.Windows.Forms.ToolStripMenuItem();
 			this.miExit = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuMain.SuspendLayout();
@@ -74,7 +80,10 @@ namespace DormeVan.WinMain
 			// miRD
 			// 
 			this.miRD.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-				this.miModuleList});
+				this.miModuleList,
+				this.miMyIdea,
+				this.miIdeaList,
+				this.miIdeaProcess});
 			this.miRD.Name = "miRD";
 			this.miRD.Text = "研发管理";
 			// 
@@ -83,6 +92,24 @@ namespace DormeVan.WinMain
 			this.miModuleList.Name = "miModuleList";
 			this.miModuleList.Text = "模块管理";
 			this.miModuleList.Click += new System.EventHandler(this.miModuleList_Click);
+			// 
+			// miMyIdea
+			// 
+			this.miMyIdea.Name = "miMyIdea";
+			this.miMyIdea.Text = "我的需求";
+			this.miMyIdea.Click += new System.EventHandler(this.miMyIdea_Click);
+			// 
+			// miIdeaList
+			// 
+			this.miIdeaList.Name = "miIdeaList";
+			this.miIdeaList.Text = "需求管理";
+			this.miIdeaList.Click += new System.EventHandler(this.miIdeaList_Click);
+			// 
+			// miIdeaProcess
+			// 
+			this.miIdeaProcess.Name = "miIdeaProcess";
+			this.miIdeaProcess.Text = "需求处理";
+			this.miIdeaProcess.Click += new System.EventHandler(this.miIdeaProcess_Click);
 			// 
 			// miWindow
 			// 
@@ -124,6 +151,74 @@ namespace DormeVan.WinMain
 		private void miModuleList_Click(object sender, EventArgs e)
 		{
 			ShowChild(new DormeVan.WinRD.frmModuleList());
+		}
+
+		private void miMyIdea_Click(object sender, EventArgs e)
+		{
+			ShowChild(new DormeVan.WinRD.Form1());
+		}
+
+		private void miIdeaList_Click(object sender, EventArgs e)
+		{
+			ShowChild(new DormeVan.WinRD.frmIdeaList());
+		}
+
+		/// <summary>
+		/// 输入需求编号后打开需求处理: 已有处理人为 "S", 否则为 "F"
+		/// </summary>
+		private void miIdeaProcess_Click(object sender, EventArgs e)
+		{
+			string id = PromptNumber("需求处理", "需求编号：");
+			if(id == null || id == "")
+				return;
+			DataSet ds = DormeVan.WinRD.WSLayer.GetIdeaSourceByIdeaSourceID(id);
+			if(ds == null)
+				return;
+			if(ds.Tables["IdeaSource"].Rows.Count == 0)
+			{
+				Helper.MsgWarning("没有编号为 " + id + " 的需求！");
+				return;
+			}
+			DormeVan.WinRD.frmIdeaProcess frm = new DormeVan.WinRD.frmIdeaProcess();
+			frm.id = id;
+			frm.mode = Common.GHelper.GetDBString(ds.Tables["IdeaSource"].Rows[0]["ProcessName"]) != "" ? "S" : "F";
+			frm.ShowDialog(this);
+			frm.Dispose();
+		}
+
+		/// <summary>
+		/// 输入记录编号的小窗口; 取消给 null
+		/// </summary>
+		private string PromptNumber(string title, string caption)
+		{
+			using(Form prompt = new Form())
+			{
+				Label label = new Label();
+				TextBox box = new TextBox();
+				Button ok = new Button();
+				Button cancel = new Button();
+				label.SetBounds(12, 16, 70, 20);
+				label.Text = caption;
+				box.SetBounds(86, 13, 150, 21);
+				box.Name = "UTENumber";
+				ok.SetBounds(76, 48, 75, 25);
+				ok.Text = "确定";
+				ok.DialogResult = DialogResult.OK;
+				cancel.SetBounds(161, 48, 75, 25);
+				cancel.Text = "取消";
+				cancel.DialogResult = DialogResult.Cancel;
+				prompt.Text = title;
+				prompt.ClientSize = new System.Drawing.Size(250, 84);
+				prompt.FormBorderStyle = FormBorderStyle.FixedDialog;
+				prompt.StartPosition = FormStartPosition.CenterParent;
+				prompt.MinimizeBox = false;
+				prompt.MaximizeBox = false;
+				prompt.ShowInTaskbar = false;
+				prompt.Controls.AddRange(new Control[] { label, box, ok, cancel });
+				prompt.AcceptButton = ok;
+				prompt.CancelButton = cancel;
+				return prompt.ShowDialog(this) == DialogResult.OK ? box.Text.Trim() : null;
+			}
 		}
 
 		private void miExit_Click(object sender, EventArgs e)

@@ -1,0 +1,346 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DormeVan.WinMain;
+using DormeVan.WinRD;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
+using LHHComLib;
+using NPOI.HSSF.UserModel;
+using Xunit;
+
+namespace WinRD.Tests
+{
+	/// <summary>
+	/// The requirement forms driven as a user drives them; message boxes answered by DialogAnswerer.
+	/// </summary>
+	public class IdeaFormsTests
+	{
+		public IdeaFormsTests()
+		{
+			Program.Start();
+		}
+
+		#region helpers
+		private static T F<T>(object o, string name)
+		{
+			for(Type t = o.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo field = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+				if(field != null) return (T)field.GetValue(o);
+			}
+			throw new MissingFieldException(name);
+		}
+
+		private static void Click(object form, string button)
+		{
+			F<Button>(form, button).PerformClick();
+			Application.DoEvents();
+		}
+
+		/// <summary>Clicks an editor's button (the attach / download button of a text editor).</summary>
+		private static void ClickEditorButton(object form, string editor)
+		{
+			F<UltraTextEditor>(form, editor).Controls.OfType<Button>().Single().PerformClick();
+			Application.DoEvents();
+		}
+
+		private static T Open<T>(T form, string mode, string id) where T : Form
+		{
+			FieldInfo m = typeof(T).GetField("mode"), i = typeof(T).GetField("id");
+			if(m != null) m.SetValue(form, mode);
+			if(i != null) i.SetValue(form, id);
+			form.Show();
+			Application.DoEvents();
+			return form;
+		}
+
+		/// <summary>The grid's keys, sorted; with max, only those up to it (the seed's rows).</summary>
+		private static string Keys(UltraGrid grid, string key, int max = int.MaxValue)
+		{
+			List<int> keys = new List<int>();
+			for(int r = 0; r < grid.Rows.Count; r++)
+				keys.Add(Convert.ToInt32(grid.Rows[r].Cells[key].Value));
+			keys.RemoveAll(k => k > max);
+			keys.Sort();
+			return string.Join(",", keys);
+		}
+
+		/// <summary>Shows a tab's page, as a user's click on the tab does.</summary>
+		private static void Tab(object form, string tabControl, int index)
+		{
+			UltraTabControl tabs = F<UltraTabControl>(form, tabControl);
+			tabs.SelectedTab = tabs.Tabs[index];
+			Application.DoEvents();
+		}
+
+		private static DataRow Idea(string id)
+		{
+			return WSLayer.GetIdeaSourceByIdeaSourceID(id).Tables["IdeaSource"].Rows[0];
+		}
+
+		private static byte[] Gunzip(byte[] zipped)
+		{
+			using(MemoryStream plain = new MemoryStream())
+			using(GZipStream zip = new GZipStream(new MemoryStream(zipped), CompressionMode.Decompress))
+			{
+				zip.CopyTo(plain);
+				return plain.ToArray();
+			}
+		}
+
+		/// <summary>Drives a modal form after the answerer's tick, so its own message boxes get answered too.</summary>
+		private static Action<Form> Later(Action<Form> drive)
+		{
+			return f => f.BeginInvoke((Action)(() => { drive(f); f.Close(); }));
+		}
+		#endregion
+
+		#region Form1
+		[Fact]
+		public void Form1_LoadsOwnOpenIdeas_QueryPicksByOwnerAndState_ExportWritesShownRows()
+		{
+			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
+			using(Form1 form = Open(new Form1(), null, null))
+			{
+				UltraGrid grid = F<UltraGrid>(form, "UGIdeaSource");
+				// the seed's rows: 1-4 of customer DV001 (2, 4 by admin; 3 closed), 5 of DV002
+				Assert.Equal("2,4", Keys(grid, "IdeaSourceID", 5));
+
+				string[][] cases = {
+					new[] { "AllIdeasource", "All", "1,2,3,4,5" },
+					new[] { "OwnIdeasource", "All", "2,4" },
+					new[] { "ComIdeasource", "All", "1,2,3,4" },
+					new[] { "AllIdeasource", "NoComfirm", "1,2,4,5" },
+					new[] { "AllIdeasource", "IsComfirm", "3" } };
+				foreach(string[] c in cases)
+				{
+					form.UOSIdeaSource.Value = c[0];
+					form.UOSIdeaSourceType.Value = c[1];
+					Click(form, "UBQuery");
+					Assert.Equal(c[2], Keys(grid, "IdeaSourceID", 5));
+				}
+
+				a.FileName = Path.Combine(Path.GetTempPath(), "ideas-" + Guid.NewGuid().ToString("N") + ".xls");
+				Click(form, "UBExport");
+				Assert.Equal(new[] { "导出成功！" }, a.Texts);
+				using(FileStream file = File.OpenRead(a.FileName))
+				{
+					NPOI.SS.UserModel.ISheet sheet = new HSSFWorkbook(file).GetSheetAt(0);
+					int column = sheet.GetRow(0).Cells.FindIndex(cell => cell.StringCellValue == "需求编号");
+					Assert.Equal(new[] { "3" }, Enumerable.Range(1, sheet.LastRowNum).Select(r => sheet.GetRow(r).GetCell(column).StringCellValue));
+				}
+				File.Delete(a.FileName);
+			}
+		}
+		#endregion
+
+		#region frmIdeaMng
+		[Fact]
+		public void IdeaMng_New_SavesIdeaContactAndFileUnderTheNewKey()
+		{
+			string attached = Path.Combine(Path.GetTempPath(), "spec-" + Guid.NewGuid().ToString("N") + ".txt");
+			File.WriteAllText(attached, "附件 attachment\r\n第二行");
+			using(DialogAnswerer a = new DialogAnswerer(DialogResult.No))
+			using(frmIdeaMng form = Open(new frmIdeaMng(), "N", null))
+			{
+				F<UltraTextEditor>(form, "UTEIdeaSourceDesc").Text = "新需求: 导出时带上表头";
+				ComboBoxHz2Py contact = F<ComboBoxHz2Py>(form, "UCContact");
+				contact.Value = null; // cleared by the user: nothing to look up
+				contact.Value = "li";
+				Assert.Equal("010-64660021", F<UltraTextEditor>(form, "UTEContactTel").Text);
+				Assert.Equal("lina@dormevan.com", F<UltraTextEditor>(form, "UTEContactMail").Text);
+				Assert.Equal("lina@hotmail.com", F<UltraTextEditor>(form, "UTEContactMsn").Text);
+				a.FileName = attached;
+				ClickEditorButton(form, "UTEIdeaSourceFile");
+				Click(form, "UBSave");
+				Assert.Equal(new[] { "意见创建成功，是否继续!" }, a.Texts);
+			}
+
+			DataRow idea = WSLayer.QueryIdeaSource("导出时带上表头", "").Tables["IdeaSource"].Rows.Cast<DataRow>().Single();
+			Assert.Equal(new object[] { "li", "010-64660021", "lina@dormevan.com", "lina@hotmail.com", "admin", "系统管理员", "DV001" },
+				new[] { "Contact", "ContactTel", "ContactEMail", "ContactMSN", "CreatorID", "CreatorName", "CustomerCode" }.Select(c => idea[c]));
+			DataRow file = WSLayer.GetIdeaSourceFileByIdeaSourceID(idea["IdeaSourceID"].ToString()).Tables["IdeaSourceFile"].Rows.Cast<DataRow>().Single();
+			Assert.EndsWith(Path.GetFileName(attached), (string)file["FileName"]);
+			Assert.Equal(File.ReadAllBytes(attached), Gunzip((byte[])file["FileContent"]));
+			File.Delete(attached);
+		}
+
+		[Fact]
+		public void IdeaMng_Modify_LoadsAndSavesTheChange_KeepingTheCreator()
+		{
+			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
+			using(frmIdeaMng form = Open(new frmIdeaMng(), "M", "2"))
+			{
+				UltraTextEditor desc = F<UltraTextEditor>(form, "UTEIdeaSourceDesc");
+				Assert.Equal("订舱单打印格式需要调整为新版抬头", desc.Text);
+				desc.Text = "订舱单打印改用新版抬头";
+				Click(form, "UBSave");
+				Assert.Equal(new[] { "修改成功!" }, a.Texts);
+			}
+			DataRow idea = Idea("2");
+			Assert.Equal("订舱单打印改用新版抬头", idea["IdeaSourceDesc"]);
+			Assert.Equal("admin", idea["CreatorID"]);
+			Assert.Equal("系统管理员", idea["CreatorName"]);
+		}
+
+		[Fact]
+		public void IdeaMng_EmptyDescription_WarnsAndSavesNothing()
+		{
+			int before = WSLayer.GetIdeaSourceByCondition("WHERE 1=1").Tables["IdeaSource"].Rows.Count;
+			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
+			using(frmIdeaMng form = Open(new frmIdeaMng(), "N", null))
+			{
+				Click(form, "UBSave");
+				Assert.Equal(new[] { "请输入您的建议!" }, a.Texts);
+			}
+			Assert.Equal(before, WSLayer.GetIdeaSourceByCondition("WHERE 1=1").Tables["IdeaSource"].Rows.Count);
+		}
+
+		[Fact]
+		public void IdeaMng_Detail_ListsTheChosenPlansFunctionPoints()
+		{
+			string shown = null;
+			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
+			using(frmIdeaMng form = Open(new frmIdeaMng(), "M", "1"))
+			{
+				UltraGrid plans = F<UltraGrid>(form, "UGReleasePlan");
+				plans.ActiveRow = Enumerable.Range(0, plans.Rows.Count).Select(r => plans.Rows[r]).Single(r => r.Cells["ReleasePlanID"].Value.ToString() == "2");
+				a.OnForm = f => { shown = Keys(F<UltraGrid>(f, "UGList"), "FunctionPointID"); f.Close(); };
+				Tab(form, "UTCFunction", 2);
+				Click(form, "UBDetail");
+			}
+			Assert.Equal("2,3", shown);
+		}
+		#endregion
+
+		#region frmIdeaList
+		[Fact]
+		public void IdeaList_SchemeSearch_AndFreeTextQuery()
+		{
+			using(frmIdeaList form = Open(new frmIdeaList(), null, null))
+			{
+				UltraCombo scheme = F<UltraCombo>(form, "UCQueryScheme");
+				UltraGrid grid = F<UltraGrid>(form, "UGList");
+				scheme.Value = "2"; // 我的: ProcessName = '{OperatorID}'
+				Click(form, "UBSearch");
+				Assert.Equal("1,2", Keys(grid, "IdeaSourceID"));
+
+				scheme.Value = null;
+				scheme.Text = "Excel";
+				Click(form, "UBSearch");
+				Assert.Equal("1,3", Keys(grid, "IdeaSourceID"));
+			}
+		}
+		#endregion
+
+		#region frmIdeaProcess, frmIdeaSourceSplitList
+		[Fact]
+		public void IdeaProcess_ModeF_SavesHandlerTextAndTime_ModeS_LoadsThem()
+		{
+			DateTime start = DateTime.Now.AddSeconds(-1);
+			using(DialogAnswerer a = new DialogAnswerer(DialogResult.Yes))
+			using(frmIdeaProcess form = Open(new frmIdeaProcess(), "F", "5"))
+			{
+				F<ComboBoxHz2Py>(form, "UCProcessName").Value = "zhang";
+				F<UltraTextEditor>(form, "UTEProcessDesc").Text = "转研发, 列入下一版";
+				form.UOSProcessType.Value = "ToRD";
+				Click(form, "UBSave");
+				Assert.Equal(new[] { "需求处理成功" }, a.Texts);
+				Assert.Equal("S", form.mode);
+			}
+			DataRow idea = Idea("5");
+			Assert.Equal(new object[] { "zhang", "转研发, 列入下一版", "ToRD", 0 },
+				new[] { "ProcessName", "ProcessDesc", "ProcessTypeID", "IsProcessFinish" }.Select(c => idea[c]));
+			Assert.InRange((DateTime)idea["ProcessTime"], start, DateTime.Now.AddSeconds(1));
+
+			using(frmIdeaProcess form = Open(new frmIdeaProcess(), "S", "5"))
+			{
+				Assert.Equal("zhang", F<ComboBoxHz2Py>(form, "UCProcessName").Value);
+				Assert.Equal("转研发, 列入下一版", F<UltraTextEditor>(form, "UTEProcessDesc").Text);
+				Assert.Equal(((DateTime)idea["ProcessTime"]).Date, ((DateTime)form.UDTEProcessTime.Value).Date);
+			}
+		}
+
+		[Fact]
+		public void IdeaProcess_DownloadsTheAttachmentByteForByte()
+		{
+			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
+			using(frmIdeaProcess form = Open(new frmIdeaProcess(), "S", "1"))
+			{
+				a.FileName = Path.Combine(Path.GetTempPath(), "download-" + Guid.NewGuid().ToString("N") + ".txt");
+				ClickEditorButton(form, "UTEIdeaSourceFile");
+				Assert.Equal(new[] { "文件下载成功，可以到保存的目录中去查看！" }, a.Texts);
+				byte[] stored = (byte[])WSLayer.GetIdeaSourceFileByIdeaSourceID("1").Tables["IdeaSourceFile"].Rows[0]["FileContent"];
+				Assert.Equal(Gunzip(stored), File.ReadAllBytes(a.FileName));
+				File.Delete(a.FileName);
+			}
+		}
+
+		[Fact]
+		public void SplitList_AddedLinksShowInProcessGrid_RemovedOneIsGone()
+		{
+			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
+			using(frmIdeaProcess form = Open(new frmIdeaProcess(), "F", "4"))
+			{
+				UltraGrid points = F<UltraGrid>(form, "UGIdeaSourceSplit");
+				Tab(form, "UTCIdeaSource", 1);
+				a.OnForm = Later(f =>
+				{
+					foreach(int point in new[] { 1, 3 })
+					{
+						F<ComboBoxHz2Py>(f, "UCFunctionPoint").Value = point;
+						Click(f, "UBAdd");
+					}
+					Click(f, "UBSave");
+				});
+				Click(form, "UBSet");
+				Assert.Equal("1,3", Keys(points, "FunctionPointID"));
+
+				a.OnForm = Later(f =>
+				{
+					UltraGrid links = F<UltraGrid>(f, "UGIdeaFunction");
+					links.ActiveRow = Enumerable.Range(0, links.Rows.Count).Select(r => links.Rows[r]).Single(r => r.Cells["FunctionPointID"].Value.ToString() == "1");
+					Click(f, "UBDelete");
+					Click(f, "UBSave");
+				});
+				Click(form, "UBSet");
+				Assert.Equal("3", Keys(points, "FunctionPointID"));
+				Assert.Equal(new[] { "保存成功！", "保存成功！" }, a.Texts);
+			}
+			Assert.Equal(new object[] { 3 }, WSLayer.GetIdeaFunctionByCondition("WHERE IdeaSourceID = 4").Tables["IdeaFunction"].Rows.Cast<DataRow>().Select(r => r["FunctionPointID"]));
+		}
+		#endregion
+
+		#region 主窗口的需求处理
+		[Fact]
+		public void MainMenu_IdeaProcess_OpensModeS_WithHandler_ElseF()
+		{
+			List<string> modes = new List<string>();
+			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
+			using(frmMain main = new frmMain())
+			{
+				main.Show();
+				MethodInfo click = typeof(frmMain).GetMethod("miIdeaProcess_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+				foreach(string id in new[] { "1", "4" })
+				{
+					a.OnForm = f =>
+					{
+						if(f is frmIdeaProcess) { modes.Add(((frmIdeaProcess)f).mode + ((frmIdeaProcess)f).id); f.Close(); return; }
+						f.Controls.Find("UTENumber", false)[0].Text = id;
+						f.Controls.OfType<Button>().Single(b => b.Text == "确定").PerformClick();
+					};
+					click.Invoke(main, new object[] { null, EventArgs.Empty });
+				}
+			}
+			Assert.Equal(new[] { "S1", "F4" }, modes);
+		}
+		#endregion
+	}
+}
