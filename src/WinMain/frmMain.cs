@@ -43,6 +43,9 @@ namespace DormeVan.WinMain
 		private System.Windows.Forms.MenuStrip menuMain;
 		private System.Windows.Forms.ToolStripMenuItem miRD;
 		private System.Windows.Forms.ToolStripMenuItem miModuleList;
+		private System.Windows.Forms.ToolStripMenuItem miMyIdea;
+		private System.Windows.Forms.ToolStripMenuItem miIdeaList;
+		private System.Windows.Forms.ToolStripMenuItem miIdeaProcess;
 		private System.Windows.Forms.ToolStripMenuItem miFunctionPointList;
 		private System.Windows.Forms.ToolStripMenuItem miConsumptionList;
 		private System.Windows.Forms.ToolStripMenuItem miReleasePlan;
@@ -60,6 +63,9 @@ namespace DormeVan.WinMain
 			this.menuMain = new System.Windows.Forms.MenuStrip();
 			this.miRD = new System.Windows.Forms.ToolStripMenuItem();
 			this.miModuleList = new System.Windows.Forms.ToolStripMenuItem();
+			this.miMyIdea = new System.Windows.Forms.ToolStripMenuItem();
+			this.miIdeaList = new System.Windows.Forms.ToolStripMenuItem();
+			this.miIdeaProcess = new System.Windows.Forms.ToolStripMenuItem();
 			this.miFunctionPointList = new System.Windows.Forms.ToolStripMenuItem();
 			this.miConsumptionList = new System.Windows.Forms.ToolStripMenuItem();
 			this.miReleasePlan = new System.Windows.Forms.ToolStripMenuItem();
@@ -81,6 +87,9 @@ namespace DormeVan.WinMain
 			// 
 			this.miRD.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.miModuleList,
+				this.miMyIdea,
+				this.miIdeaList,
+				this.miIdeaProcess,
 				this.miFunctionPointList,
 				this.miConsumptionList,
 				this.miReleasePlan});
@@ -92,6 +101,24 @@ namespace DormeVan.WinMain
 			this.miModuleList.Name = "miModuleList";
 			this.miModuleList.Text = "模块管理";
 			this.miModuleList.Click += new System.EventHandler(this.miModuleList_Click);
+			// 
+			// miMyIdea
+			// 
+			this.miMyIdea.Name = "miMyIdea";
+			this.miMyIdea.Text = "我的需求";
+			this.miMyIdea.Click += new System.EventHandler(this.miMyIdea_Click);
+			// 
+			// miIdeaList
+			// 
+			this.miIdeaList.Name = "miIdeaList";
+			this.miIdeaList.Text = "需求管理";
+			this.miIdeaList.Click += new System.EventHandler(this.miIdeaList_Click);
+			// 
+			// miIdeaProcess
+			// 
+			this.miIdeaProcess.Name = "miIdeaProcess";
+			this.miIdeaProcess.Text = "需求处理";
+			this.miIdeaProcess.Click += new System.EventHandler(this.miIdeaProcess_Click);
 			// 
 			// miFunctionPointList
 			// 
@@ -153,6 +180,34 @@ namespace DormeVan.WinMain
 			ShowChild(new DormeVan.WinRD.frmModuleList());
 		}
 
+		private void miMyIdea_Click(object sender, EventArgs e)
+		{
+			ShowChild(new DormeVan.WinRD.Form1());
+		}
+
+		private void miIdeaList_Click(object sender, EventArgs e)
+		{
+			ShowChild(new DormeVan.WinRD.frmIdeaList());
+		}
+
+		/// <summary>
+		/// 输入需求编号后打开需求处理: 已有处理人为 "S", 否则为 "F"
+		/// </summary>
+		private void miIdeaProcess_Click(object sender, EventArgs e)
+		{
+			string id = PromptNumber("需求处理", "需求编号：");
+			if(id == null || id == "")
+				return;
+			DataRow row = FindRecord(DormeVan.WinRD.WSLayer.GetIdeaSourceByIdeaSourceID(id), "IdeaSource", "没有编号为 " + id + " 的需求！");
+			if(row == null)
+				return;
+			DormeVan.WinRD.frmIdeaProcess frm = new DormeVan.WinRD.frmIdeaProcess();
+			frm.id = id;
+			frm.mode = Common.GHelper.GetDBString(row["ProcessName"]) != "" ? "S" : "F";
+			frm.ShowDialog(this);
+			frm.Dispose();
+		}
+
 		private void miFunctionPointList_Click(object sender, EventArgs e)
 		{
 			ShowChild(new DormeVan.WinRD.frmFunctionPointList());
@@ -168,64 +223,65 @@ namespace DormeVan.WinMain
 		/// </summary>
 		private void miReleasePlan_Click(object sender, EventArgs e)
 		{
-			string releasePlanID = PromptReleasePlanID();
-			if(releasePlanID == null)
+			string id = PromptNumber("发布计划", "发布计划编号 (不填则新增)：");
+			if(id == null)
+				return;
+			if(id != "" && FindRecord(DormeVan.WinRD.WSLayer.GetReleasePlanByReleasePlanID(id), "ReleasePlan", "没有编号为 " + id + " 的发布计划！") == null)
 				return;
 			DormeVan.WinRD.frmReleasePlanMng frm = new DormeVan.WinRD.frmReleasePlanMng();
-			if(releasePlanID == "")
-				frm.mode = "N";
-			else
-			{
-				DataSet ds = DormeVan.WinRD.WSLayer.GetReleasePlanByReleasePlanID(releasePlanID);
-				if(ds == null || ds.Tables["ReleasePlan"].Rows.Count == 0)
-				{
-					Helper.MsgWarning("没有编号为 " + releasePlanID + " 的发布计划！");
-					frm.Dispose();
-					return;
-				}
-				frm.mode = "M";
-				frm.id = releasePlanID;
-			}
+			frm.mode = id == "" ? "N" : "M";
+			frm.id = id;
 			frm.ShowDialog(this);
 			frm.Dispose();
 		}
 
 		/// <summary>
-		/// 输入发布计划编号的小窗口, 取消时返回 null
+		/// 按编号取到的记录; 没有时提示, 给 null
 		/// </summary>
-		private string PromptReleasePlanID()
+		private DataRow FindRecord(DataSet ds, string table, string message)
+		{
+			if(ds == null)
+				return null;
+			if(ds.Tables[table].Rows.Count == 0)
+			{
+				Helper.MsgWarning(message);
+				return null;
+			}
+			return ds.Tables[table].Rows[0];
+		}
+
+		/// <summary>
+		/// 输入记录编号的小窗口; 取消给 null
+		/// </summary>
+		private string PromptNumber(string title, string caption)
 		{
 			using(Form prompt = new Form())
 			{
-				Label lbReleasePlanID = new Label();
-				TextBox tbReleasePlanID = new TextBox();
-				Button btOK = new Button();
-				Button btCancel = new Button();
-				lbReleasePlanID.Location = new System.Drawing.Point(12, 15);
-				lbReleasePlanID.Size = new System.Drawing.Size(250, 18);
-				lbReleasePlanID.Text = "发布计划编号 (不填则新增)：";
-				tbReleasePlanID.Location = new System.Drawing.Point(12, 38);
-				tbReleasePlanID.Name = "tbReleasePlanID";
-				tbReleasePlanID.Size = new System.Drawing.Size(250, 21);
-				btOK.DialogResult = DialogResult.OK;
-				btOK.Location = new System.Drawing.Point(100, 70);
-				btOK.Size = new System.Drawing.Size(75, 25);
-				btOK.Text = "确定";
-				btCancel.DialogResult = DialogResult.Cancel;
-				btCancel.Location = new System.Drawing.Point(187, 70);
-				btCancel.Size = new System.Drawing.Size(75, 25);
-				btCancel.Text = "取消";
-				prompt.AcceptButton = btOK;
-				prompt.CancelButton = btCancel;
-				prompt.ClientSize = new System.Drawing.Size(274, 106);
-				prompt.Controls.AddRange(new Control[] { lbReleasePlanID, tbReleasePlanID, btOK, btCancel });
+				Label label = new Label();
+				TextBox box = new TextBox();
+				Button ok = new Button();
+				Button cancel = new Button();
+				label.SetBounds(12, 12, 226, 18);
+				label.Text = caption;
+				box.SetBounds(12, 34, 226, 21);
+				box.Name = "UTENumber";
+				ok.SetBounds(76, 66, 75, 25);
+				ok.Text = "确定";
+				ok.DialogResult = DialogResult.OK;
+				cancel.SetBounds(161, 66, 75, 25);
+				cancel.Text = "取消";
+				cancel.DialogResult = DialogResult.Cancel;
+				prompt.Text = title;
+				prompt.ClientSize = new System.Drawing.Size(250, 102);
 				prompt.FormBorderStyle = FormBorderStyle.FixedDialog;
-				prompt.MaximizeBox = false;
-				prompt.MinimizeBox = false;
-				prompt.ShowInTaskbar = false;
 				prompt.StartPosition = FormStartPosition.CenterParent;
-				prompt.Text = "发布计划";
-				return prompt.ShowDialog(this) == DialogResult.OK ? tbReleasePlanID.Text.Trim() : null;
+				prompt.MinimizeBox = false;
+				prompt.MaximizeBox = false;
+				prompt.ShowInTaskbar = false;
+				prompt.Controls.AddRange(new Control[] { label, box, ok, cancel });
+				prompt.AcceptButton = ok;
+				prompt.CancelButton = cancel;
+				return prompt.ShowDialog(this) == DialogResult.OK ? box.Text.Trim() : null;
 			}
 		}
 
