@@ -19,6 +19,8 @@ namespace WinRD.Tests
 		public DialogResult Answer;
 		public string FileName;
 		public Action<Form> OnForm;
+		/// <summary>What a driven form threw; Dispose throws it again.</summary>
+		public Exception Failure;
 		private readonly HashSet<Form> handed = new HashSet<Form>();
 		private readonly Timer timer = new Timer();
 
@@ -66,10 +68,35 @@ namespace WinRD.Tests
 			foreach(Form f in Application.OpenForms) yield return f;
 		}
 
+		/// <summary>
+		/// Hands each modal form the code opens to act once it is up (after this tick, so its own
+		/// message boxes are answered too), then closes it unless it closed itself; what act throws
+		/// is kept in Failure, so a broken form cannot hang the run.
+		/// </summary>
+		public void Drive(Action<Form> act)
+		{
+			OnForm = form => form.BeginInvoke(new Action(() =>
+			{
+				try
+				{
+					act(form);
+				}
+				catch(Exception ex)
+				{
+					Failure = Failure ?? ex;
+				}
+				finally
+				{
+					if(form.DialogResult == DialogResult.None) form.Close();
+				}
+			}));
+		}
+
 		public void Dispose()
 		{
 			timer.Stop();
 			timer.Dispose();
+			if(Failure != null) throw new Exception("a driven form failed", Failure);
 		}
 	}
 }

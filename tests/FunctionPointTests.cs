@@ -21,61 +21,12 @@ namespace WinRD.Tests
 	/// </summary>
 	public class FunctionPointTests
 	{
-		private Exception failure;
-
 		public FunctionPointTests()
 		{
 			Program.Start();
 		}
 
 		#region helpers
-		private static T F<T>(object o, string name)
-		{
-			for(Type t = o.GetType(); t != null; t = t.BaseType)
-			{
-				FieldInfo field = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-				if(field != null) return (T)field.GetValue(o);
-			}
-			throw new MissingFieldException(o.GetType().Name, name);
-		}
-
-		private static T Open<T>(string mode, string id) where T : frmBaseMng, new()
-		{
-			T form = new T();
-			form.mode = mode;
-			form.id = id;
-			form.Show();
-			return form;
-		}
-
-		/// <summary>
-		/// Hands each modal form the code opens (once it is up) to act, then closes it unless it
-		/// closed itself; what act throws is kept in failure, so a broken form cannot hang the run.
-		/// </summary>
-		private void Drive(DialogAnswerer a, Action<Form> act)
-		{
-			a.OnForm = form => form.BeginInvoke(new Action(() =>
-			{
-				try
-				{
-					act(form);
-				}
-				catch(Exception ex)
-				{
-					failure = failure ?? ex;
-				}
-				finally
-				{
-					if(form.DialogResult == DialogResult.None) form.Close();
-				}
-			}));
-		}
-
-		private static void Click(object form, string button)
-		{
-			F<Button>(form, button).PerformClick();
-		}
-
 		private static DataRow FunctionPoint(string id)
 		{
 			return WSLayer.GetFunctionPointByFunctionPointID(id).Tables["FunctionPoint"].Rows[0];
@@ -92,11 +43,11 @@ namespace WinRD.Tests
 		/// <summary>Searches a list by a scheme's id, or by free text when scheme is null.</summary>
 		private static List<UltraGridRow> Search(frmBaseList list, object scheme, string text)
 		{
-			UltraCombo box = F<UltraCombo>(list, "UCQueryScheme");
+			UltraCombo box = list.Get<UltraCombo>("UCQueryScheme");
 			if(scheme != null) box.Value = scheme;
 			else box.Text = text;
-			Click(list, "UBSearch");
-			return Rows(F<UltraGrid>(list, "UGList"));
+			list.Press("UBSearch");
+			return Rows(list.Get<UltraGrid>("UGList"));
 		}
 		#endregion
 
@@ -105,24 +56,24 @@ namespace WinRD.Tests
 		public void FunctionPointMng_New_SavesWithThePlansDate_FoundByItsList_YesClearsForTheNext()
 		{
 			using(DialogAnswerer a = new DialogAnswerer(DialogResult.Yes))
-			using(frmFunctionPointMng f = Open<frmFunctionPointMng>("N", null))
+			using(frmFunctionPointMng f = new frmFunctionPointMng().Open("N", null))
 			{
-				F<ComboBoxHz2Py>(f, "UCProduct").Value = "CARGO";
-				F<ComboBoxHz2Py>(f, "UCModeule").Value = 5;
-				F<UltraTextEditor>(f, "UTEFunctionPointName").Text = "运价维护";
-				F<UltraTextEditor>(f, "UTEFunctionPointDesc").Text = "回归功能点运价维护";
-				F<UltraTextEditor>(f, "UTEUseGuide").Text = "运价菜单";
-				F<UltraNumericEditor>(f, "UNEEstWorkload").Value = 20;
-				F<ComboBoxHz2Py>(f, "UCReleasePlanID").Value = "3";
+				f.Get<ComboBoxHz2Py>("UCProduct").Value = "CARGO";
+				f.Get<ComboBoxHz2Py>("UCModeule").Value = 5;
+				f.Get<UltraTextEditor>("UTEFunctionPointName").Text = "运价维护";
+				f.Get<UltraTextEditor>("UTEFunctionPointDesc").Text = "回归功能点运价维护";
+				f.Get<UltraTextEditor>("UTEUseGuide").Text = "运价菜单";
+				f.Get<UltraNumericEditor>("UNEEstWorkload").Value = 20;
+				f.Get<ComboBoxHz2Py>("UCReleasePlanID").Value = "3";
 				Assert.Equal(new DateTime(2024, 12, 31), f.UDEReleaseTime.Value);
-				Click(f, "UBSave");
+				f.Press("UBSave");
 
 				Assert.Equal(new[] { "功能点创建成功，是否继续!" }, a.Texts);
-				Assert.Equal("", F<UltraTextEditor>(f, "UTEFunctionPointDesc").Text);
-				Assert.Equal("", F<UltraTextEditor>(f, "UTEUseGuide").Text);
-				Assert.Null(F<UltraNumericEditor>(f, "UNEEstWorkload").Value);
-				F<UltraTextEditor>(f, "UTEFunctionPointDesc").Text = "回归功能点运价维护二";
-				Click(f, "UBSave");
+				Assert.Equal("", f.Get<UltraTextEditor>("UTEFunctionPointDesc").Text);
+				Assert.Equal("", f.Get<UltraTextEditor>("UTEUseGuide").Text);
+				Assert.Null(f.Get<UltraNumericEditor>("UNEEstWorkload").Value);
+				f.Get<UltraTextEditor>("UTEFunctionPointDesc").Text = "回归功能点运价维护二";
+				f.Press("UBSave");
 				Assert.Equal(2, a.Texts.Count);
 			}
 
@@ -145,18 +96,18 @@ namespace WinRD.Tests
 				using(frmFunctionPointList list = new frmFunctionPointList())
 				{
 					list.Show();
-					UltraGrid grid = F<UltraGrid>(list, "UGList");
+					UltraGrid grid = list.Get<UltraGrid>("UGList");
 					grid.ActiveRow = Search(list, 4, null).Single(r => r.Cells["FunctionPointID"].Value.Equals(2));
 					object[] loaded = null;
-					Drive(a, form =>
+					a.Drive(form =>
 					{
-						loaded = new[] { F<UltraNumericEditor>(form, "UNEAccuWorkload").Value, F<ComboBoxHz2Py>(form, "UCModeule").Text };
-						F<UltraTextEditor>(form, "UTEFunctionPointName").Text = "需求处理流程改";
-						F<UltraCheckEditor>(form, "UCEIsApply").Checked = true;
-						Click(form, "UBSave");
+						loaded = new[] { form.Get<UltraNumericEditor>("UNEAccuWorkload").Value, form.Get<ComboBoxHz2Py>("UCModeule").Text };
+						form.Get<UltraTextEditor>("UTEFunctionPointName").Text = "需求处理流程改";
+						form.Get<UltraCheckEditor>("UCEIsApply").Checked = true;
+						form.Press("UBSave");
 					});
-					Click(list, "UBModify");
-					Assert.Null(failure);
+					list.Press("UBModify");
+					Assert.Null(a.Failure);
 					Assert.Equal(new object[] { 25m, "需求管理" }, loaded);
 					Assert.Equal("需求处理流程改", Rows(grid).Single(r => r.Cells["FunctionPointID"].Value.Equals(2)).Cells["FunctionPointName"].Value);
 				}
@@ -164,12 +115,12 @@ namespace WinRD.Tests
 				Assert.Equal(new object[] { 1, "admin", DateTime.Today }, new[] { applied["IsApply"], applied["ApplyID"], ((DateTime)applied["ApplyTime"]).Date });
 
 				frmMain.operatorID = "zhang";
-				using(frmFunctionPointMng f = Open<frmFunctionPointMng>("M", "2"))
+				using(frmFunctionPointMng f = new frmFunctionPointMng().Open("M", "2"))
 				{
-					Assert.True(F<GroupBox>(f, "GBApproval").Enabled);
-					F<UltraCheckEditor>(f, "UCEIsApproval").Checked = true;
-					F<UltraTextEditor>(f, "UTEMemo").Text = "同意发布";
-					Click(f, "UBSave");
+					Assert.True(f.Get<GroupBox>("GBApproval").Enabled);
+					f.Get<UltraCheckEditor>("UCEIsApproval").Checked = true;
+					f.Get<UltraTextEditor>("UTEMemo").Text = "同意发布";
+					f.Press("UBSave");
 				}
 				Assert.Equal(new[] { "修改成功!", "修改成功!" }, a.Texts);
 			}
@@ -185,16 +136,16 @@ namespace WinRD.Tests
 			int plans = WSLayer.GetReleasePlanByCondition("WHERE 1=1").Tables["ReleasePlan"].Rows.Count;
 			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
 			{
-				using(frmFunctionPointMng f = Open<frmFunctionPointMng>("N", null))
+				using(frmFunctionPointMng f = new frmFunctionPointMng().Open("N", null))
 				{
-					F<ComboBoxHz2Py>(f, "UCProduct").Value = "OA";
-					F<UltraTextEditor>(f, "UTEFunctionPointDesc").Text = "没有模块的功能点";
-					Click(f, "UBSave");
+					f.Get<ComboBoxHz2Py>("UCProduct").Value = "OA";
+					f.Get<UltraTextEditor>("UTEFunctionPointDesc").Text = "没有模块的功能点";
+					f.Press("UBSave");
 				}
-				using(frmReleasePlanMng f = Open<frmReleasePlanMng>("N", null))
+				using(frmReleasePlanMng f = new frmReleasePlanMng().Open("N", null))
 				{
-					F<UltraTextEditor>(f, "UTEVersionDesc").Text = "没有版本号的计划";
-					Click(f, "UBSave");
+					f.Get<UltraTextEditor>("UTEVersionDesc").Text = "没有版本号的计划";
+					f.Press("UBSave");
 				}
 				Assert.Equal(new[] { "请选择模块！", "请输入版本号!" }, a.Texts);
 			}
@@ -209,25 +160,25 @@ namespace WinRD.Tests
 		{
 			decimal before = GHelper.GetDBDecimal(FunctionPoint("3")["ActualWorkload"]);
 			using(DialogAnswerer a = new DialogAnswerer(DialogResult.No))
-			using(frmFunctionPointMng f = Open<frmFunctionPointMng>("M", "3"))
+			using(frmFunctionPointMng f = new frmFunctionPointMng().Open("M", "3"))
 			{
 				frmConsumptionMng dialog = null;
-				Drive(a, form =>
+				a.Drive(form =>
 				{
 					dialog = (frmConsumptionMng)form;
-					F<UltraNumericEditor>(form, "UNEHour").Value = 5;
-					F<UltraTextEditor>(form, "UTEConsumptionDesc").Text = "工时统计开发";
-					Click(form, "UBSave");
+					form.Get<UltraNumericEditor>("UNEHour").Value = 5;
+					form.Get<UltraTextEditor>("UTEConsumptionDesc").Text = "工时统计开发";
+					form.Press("UBSave");
 				});
-				UltraTabControl tabs = F<UltraTabControl>(f, "ultraTabControl1");
+				UltraTabControl tabs = f.Get<UltraTabControl>("ultraTabControl1");
 				tabs.SelectedTab = tabs.Tabs[3];
-				Click(f, "UBSet");
-				Assert.Null(failure);
+				f.Press("UBSet");
+				Assert.Null(a.Failure);
 
 				Assert.Equal(new object[] { "W", "3" }, new[] { dialog.mode, Convert.ToString(dialog.UCFunctionPoint.Value) });
 				Assert.Equal(new[] { "新的耗费创建成功，是否继续!" }, a.Texts);
-				Assert.Equal(before + 5, F<UltraNumericEditor>(f, "UNEActualWorkload").Value);
-				Assert.Equal("工时统计开发", Rows(F<UltraGrid>(f, "UGConsumption")).Single().Cells["ConsumptionDesc"].Value);
+				Assert.Equal(before + 5, f.Get<UltraNumericEditor>("UNEActualWorkload").Value);
+				Assert.Equal("工时统计开发", Rows(f.Get<UltraGrid>("UGConsumption")).Single().Cells["ConsumptionDesc"].Value);
 			}
 			Assert.Equal(before + 5, FunctionPoint("3")["ActualWorkload"]);
 		}
@@ -240,24 +191,24 @@ namespace WinRD.Tests
 			using(frmConsumptionList list = new frmConsumptionList())
 			{
 				list.Show();
-				UltraGrid grid = F<UltraGrid>(list, "UGList");
+				UltraGrid grid = list.Get<UltraGrid>("UGList");
 				grid.ActiveRow = Search(list, 7, null).Single(r => r.Cells["ConsumptionID"].Value.Equals(1));
 				List<string> modes = new List<string>();
-				Drive(a, form =>
+				a.Drive(form =>
 				{
 					frmConsumptionMng m = (frmConsumptionMng)form;
 					modes.Add(m.mode + m.id);
 					if(m.mode == "N")
 					{
 						m.UCFunctionPoint.Value = 4;
-						F<UltraTextEditor>(form, "UTEConsumptionDesc").Text = "回归耗费订舱单";
+						form.Get<UltraTextEditor>("UTEConsumptionDesc").Text = "回归耗费订舱单";
 					}
-					F<UltraNumericEditor>(form, "UNEHour").Value = m.mode == "N" ? 3 : 11;
-					Click(form, "UBSave");
+					form.Get<UltraNumericEditor>("UNEHour").Value = m.mode == "N" ? 3 : 11;
+					form.Press("UBSave");
 				});
-				Click(list, "UBModify");
-				Click(list, "UBNew");
-				Assert.Null(failure);
+				list.Press("UBModify");
+				list.Press("UBNew");
+				Assert.Null(a.Failure);
 
 				Assert.Equal(new[] { "M1", "N" }, modes);
 				Assert.Equal(new[] { "修改成功!", "新的耗费创建成功，是否继续!" }, a.Texts);
@@ -276,18 +227,18 @@ namespace WinRD.Tests
 		{
 			using(DialogAnswerer a = new DialogAnswerer(DialogResult.No))
 			{
-				using(frmReleasePlanMng f = Open<frmReleasePlanMng>("N", null))
+				using(frmReleasePlanMng f = new frmReleasePlanMng().Open("N", null))
 				{
-					F<UltraTextEditor>(f, "UTEVersion").Text = "V3.0";
-					F<UltraTextEditor>(f, "UTEVersionDesc").Text = "回归发布计划";
-					Click(f, "UBSave");
+					f.Get<UltraTextEditor>("UTEVersion").Text = "V3.0";
+					f.Get<UltraTextEditor>("UTEVersionDesc").Text = "回归发布计划";
+					f.Press("UBSave");
 				}
-				using(frmReleasePlanMng f = Open<frmReleasePlanMng>("M", "2"))
+				using(frmReleasePlanMng f = new frmReleasePlanMng().Open("M", "2"))
 				{
-					Assert.Equal("V1.1", F<UltraTextEditor>(f, "UTEVersion").Text);
-					Assert.Equal(new object[] { 2, 3 }, Rows(F<UltraGrid>(f, "UGFunction")).Select(r => r.Cells["FunctionPointID"].Value));
-					F<UltraTextEditor>(f, "UTEVersionDesc").Text = "需求处理与工时统计";
-					Click(f, "UBSave");
+					Assert.Equal("V1.1", f.Get<UltraTextEditor>("UTEVersion").Text);
+					Assert.Equal(new object[] { 2, 3 }, Rows(f.Get<UltraGrid>("UGFunction")).Select(r => r.Cells["FunctionPointID"].Value));
+					f.Get<UltraTextEditor>("UTEVersionDesc").Text = "需求处理与工时统计";
+					f.Press("UBSave");
 				}
 				Assert.Equal(new[] { "新的发布计划创建成功，是否继续!", "修改成功!" }, a.Texts);
 			}
@@ -304,27 +255,27 @@ namespace WinRD.Tests
 			using(frmMain main = new frmMain())
 			{
 				main.Show();
-				F<ToolStripMenuItem>(main, "miFunctionPointList").PerformClick();
-				F<ToolStripMenuItem>(main, "miConsumptionList").PerformClick();
+				main.Get<ToolStripMenuItem>("miFunctionPointList").PerformClick();
+				main.Get<ToolStripMenuItem>("miConsumptionList").PerformClick();
 				Assert.Equal(new[] { typeof(frmFunctionPointList), typeof(frmConsumptionList) }, main.MdiChildren.Select(c => c.GetType()));
 
 				List<string> opened = new List<string>();
 				foreach(string number in new[] { "", " 2 ", "99" })
 				{
-					Drive(a, form =>
+					a.Drive(form =>
 					{
 						frmReleasePlanMng plan = form as frmReleasePlanMng;
 						if(plan != null)
-							opened.Add(plan.mode + plan.id + F<UltraTextEditor>(plan, "UTEVersion").Text);
+							opened.Add(plan.mode + plan.id + plan.Get<UltraTextEditor>("UTEVersion").Text);
 						else
 						{
 							form.Controls.OfType<TextBox>().Single().Text = number;
 							((Button)form.AcceptButton).PerformClick();
 						}
 					});
-					F<ToolStripMenuItem>(main, "miReleasePlan").PerformClick();
+					main.Get<ToolStripMenuItem>("miReleasePlan").PerformClick();
 				}
-				Assert.Null(failure);
+				Assert.Null(a.Failure);
 				Assert.Equal(new[] { "N", "M2V1.1" }, opened);
 				Assert.Equal(new[] { "没有编号为 99 的发布计划！" }, a.Texts);
 			}

@@ -28,37 +28,11 @@ namespace WinRD.Tests
 		}
 
 		#region helpers
-		private static T F<T>(object o, string name)
-		{
-			for(Type t = o.GetType(); t != null; t = t.BaseType)
-			{
-				FieldInfo field = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-				if(field != null) return (T)field.GetValue(o);
-			}
-			throw new MissingFieldException(name);
-		}
-
-		private static void Click(object form, string button)
-		{
-			F<Button>(form, button).PerformClick();
-			Application.DoEvents();
-		}
-
 		/// <summary>Clicks an editor's button (the attach / download button of a text editor).</summary>
 		private static void ClickEditorButton(object form, string editor)
 		{
-			F<UltraTextEditor>(form, editor).Controls.OfType<Button>().Single().PerformClick();
+			form.Get<UltraTextEditor>(editor).Controls.OfType<Button>().Single().PerformClick();
 			Application.DoEvents();
-		}
-
-		private static T Open<T>(T form, string mode, string id) where T : Form
-		{
-			FieldInfo m = typeof(T).GetField("mode"), i = typeof(T).GetField("id");
-			if(m != null) m.SetValue(form, mode);
-			if(i != null) i.SetValue(form, id);
-			form.Show();
-			Application.DoEvents();
-			return form;
 		}
 
 		/// <summary>The grid's keys, sorted; with max, only those up to it (the seed's rows).</summary>
@@ -75,7 +49,7 @@ namespace WinRD.Tests
 		/// <summary>Shows a tab's page, as a user's click on the tab does.</summary>
 		private static void Tab(object form, string tabControl, int index)
 		{
-			UltraTabControl tabs = F<UltraTabControl>(form, tabControl);
+			UltraTabControl tabs = form.Get<UltraTabControl>(tabControl);
 			tabs.SelectedTab = tabs.Tabs[index];
 			Application.DoEvents();
 		}
@@ -95,11 +69,6 @@ namespace WinRD.Tests
 			}
 		}
 
-		/// <summary>Drives a modal form after the answerer's tick, so its own message boxes get answered too.</summary>
-		private static Action<Form> Later(Action<Form> drive)
-		{
-			return f => f.BeginInvoke((Action)(() => { drive(f); f.Close(); }));
-		}
 		#endregion
 
 		#region Form1
@@ -107,9 +76,9 @@ namespace WinRD.Tests
 		public void Form1_LoadsOwnOpenIdeas_QueryPicksByOwnerAndState_ExportWritesShownRows()
 		{
 			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
-			using(Form1 form = Open(new Form1(), null, null))
+			using(Form1 form = new Form1().Open(null, null))
 			{
-				UltraGrid grid = F<UltraGrid>(form, "UGIdeaSource");
+				UltraGrid grid = form.Get<UltraGrid>("UGIdeaSource");
 				// the seed's rows: 1-4 of customer DV001 (2, 4 by admin; 3 closed), 5 of DV002
 				Assert.Equal("2,4", Keys(grid, "IdeaSourceID", 5));
 
@@ -123,12 +92,12 @@ namespace WinRD.Tests
 				{
 					form.UOSIdeaSource.Value = c[0];
 					form.UOSIdeaSourceType.Value = c[1];
-					Click(form, "UBQuery");
+					form.Press("UBQuery");
 					Assert.Equal(c[2], Keys(grid, "IdeaSourceID", 5));
 				}
 
 				a.FileName = Path.Combine(Path.GetTempPath(), "ideas-" + Guid.NewGuid().ToString("N") + ".xls");
-				Click(form, "UBExport");
+				form.Press("UBExport");
 				Assert.Equal(new[] { "导出成功！" }, a.Texts);
 				using(FileStream file = File.OpenRead(a.FileName))
 				{
@@ -148,18 +117,18 @@ namespace WinRD.Tests
 			string attached = Path.Combine(Path.GetTempPath(), "spec-" + Guid.NewGuid().ToString("N") + ".txt");
 			File.WriteAllText(attached, "附件 attachment\r\n第二行");
 			using(DialogAnswerer a = new DialogAnswerer(DialogResult.No))
-			using(frmIdeaMng form = Open(new frmIdeaMng(), "N", null))
+			using(frmIdeaMng form = new frmIdeaMng().Open("N", null))
 			{
-				F<UltraTextEditor>(form, "UTEIdeaSourceDesc").Text = "新需求: 导出时带上表头";
-				ComboBoxHz2Py contact = F<ComboBoxHz2Py>(form, "UCContact");
+				form.Get<UltraTextEditor>("UTEIdeaSourceDesc").Text = "新需求: 导出时带上表头";
+				ComboBoxHz2Py contact = form.Get<ComboBoxHz2Py>("UCContact");
 				contact.Value = null; // cleared by the user: nothing to look up
 				contact.Value = "li";
-				Assert.Equal("010-64660021", F<UltraTextEditor>(form, "UTEContactTel").Text);
-				Assert.Equal("lina@dormevan.com", F<UltraTextEditor>(form, "UTEContactMail").Text);
-				Assert.Equal("lina@hotmail.com", F<UltraTextEditor>(form, "UTEContactMsn").Text);
+				Assert.Equal("010-64660021", form.Get<UltraTextEditor>("UTEContactTel").Text);
+				Assert.Equal("lina@dormevan.com", form.Get<UltraTextEditor>("UTEContactMail").Text);
+				Assert.Equal("lina@hotmail.com", form.Get<UltraTextEditor>("UTEContactMsn").Text);
 				a.FileName = attached;
 				ClickEditorButton(form, "UTEIdeaSourceFile");
-				Click(form, "UBSave");
+				form.Press("UBSave");
 				Assert.Equal(new[] { "意见创建成功，是否继续!" }, a.Texts);
 			}
 
@@ -176,12 +145,12 @@ namespace WinRD.Tests
 		public void IdeaMng_Modify_LoadsAndSavesTheChange_KeepingTheCreator()
 		{
 			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
-			using(frmIdeaMng form = Open(new frmIdeaMng(), "M", "2"))
+			using(frmIdeaMng form = new frmIdeaMng().Open("M", "2"))
 			{
-				UltraTextEditor desc = F<UltraTextEditor>(form, "UTEIdeaSourceDesc");
+				UltraTextEditor desc = form.Get<UltraTextEditor>("UTEIdeaSourceDesc");
 				Assert.Equal("订舱单打印格式需要调整为新版抬头", desc.Text);
 				desc.Text = "订舱单打印改用新版抬头";
-				Click(form, "UBSave");
+				form.Press("UBSave");
 				Assert.Equal(new[] { "修改成功!" }, a.Texts);
 			}
 			DataRow idea = Idea("2");
@@ -195,9 +164,9 @@ namespace WinRD.Tests
 		{
 			int before = WSLayer.GetIdeaSourceByCondition("WHERE 1=1").Tables["IdeaSource"].Rows.Count;
 			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
-			using(frmIdeaMng form = Open(new frmIdeaMng(), "N", null))
+			using(frmIdeaMng form = new frmIdeaMng().Open("N", null))
 			{
-				Click(form, "UBSave");
+				form.Press("UBSave");
 				Assert.Equal(new[] { "请输入您的建议!" }, a.Texts);
 			}
 			Assert.Equal(before, WSLayer.GetIdeaSourceByCondition("WHERE 1=1").Tables["IdeaSource"].Rows.Count);
@@ -208,13 +177,13 @@ namespace WinRD.Tests
 		{
 			string shown = null;
 			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
-			using(frmIdeaMng form = Open(new frmIdeaMng(), "M", "1"))
+			using(frmIdeaMng form = new frmIdeaMng().Open("M", "1"))
 			{
-				UltraGrid plans = F<UltraGrid>(form, "UGReleasePlan");
+				UltraGrid plans = form.Get<UltraGrid>("UGReleasePlan");
 				plans.ActiveRow = Enumerable.Range(0, plans.Rows.Count).Select(r => plans.Rows[r]).Single(r => r.Cells["ReleasePlanID"].Value.ToString() == "2");
-				a.OnForm = f => { shown = Keys(F<UltraGrid>(f, "UGList"), "FunctionPointID"); f.Close(); };
+				a.OnForm = f => { shown = Keys(f.Get<UltraGrid>("UGList"), "FunctionPointID"); f.Close(); };
 				Tab(form, "UTCFunction", 2);
-				Click(form, "UBDetail");
+				form.Press("UBDetail");
 			}
 			Assert.Equal("2,3", shown);
 		}
@@ -224,17 +193,17 @@ namespace WinRD.Tests
 		[Fact]
 		public void IdeaList_SchemeSearch_AndFreeTextQuery()
 		{
-			using(frmIdeaList form = Open(new frmIdeaList(), null, null))
+			using(frmIdeaList form = new frmIdeaList().Open(null, null))
 			{
-				UltraCombo scheme = F<UltraCombo>(form, "UCQueryScheme");
-				UltraGrid grid = F<UltraGrid>(form, "UGList");
+				UltraCombo scheme = form.Get<UltraCombo>("UCQueryScheme");
+				UltraGrid grid = form.Get<UltraGrid>("UGList");
 				scheme.Value = "2"; // 我的: ProcessName = '{OperatorID}'
-				Click(form, "UBSearch");
+				form.Press("UBSearch");
 				Assert.Equal("1,2", Keys(grid, "IdeaSourceID"));
 
 				scheme.Value = null;
 				scheme.Text = "Excel";
-				Click(form, "UBSearch");
+				form.Press("UBSearch");
 				Assert.Equal("1,3", Keys(grid, "IdeaSourceID"));
 			}
 		}
@@ -246,12 +215,12 @@ namespace WinRD.Tests
 		{
 			DateTime start = DateTime.Now.AddSeconds(-1);
 			using(DialogAnswerer a = new DialogAnswerer(DialogResult.Yes))
-			using(frmIdeaProcess form = Open(new frmIdeaProcess(), "F", "5"))
+			using(frmIdeaProcess form = new frmIdeaProcess().Open("F", "5"))
 			{
-				F<ComboBoxHz2Py>(form, "UCProcessName").Value = "zhang";
-				F<UltraTextEditor>(form, "UTEProcessDesc").Text = "转研发, 列入下一版";
+				form.Get<ComboBoxHz2Py>("UCProcessName").Value = "zhang";
+				form.Get<UltraTextEditor>("UTEProcessDesc").Text = "转研发, 列入下一版";
 				form.UOSProcessType.Value = "ToRD";
-				Click(form, "UBSave");
+				form.Press("UBSave");
 				Assert.Equal(new[] { "需求处理成功" }, a.Texts);
 				Assert.Equal("S", form.mode);
 			}
@@ -260,10 +229,10 @@ namespace WinRD.Tests
 				new[] { "ProcessName", "ProcessDesc", "ProcessTypeID", "IsProcessFinish" }.Select(c => idea[c]));
 			Assert.InRange((DateTime)idea["ProcessTime"], start, DateTime.Now.AddSeconds(1));
 
-			using(frmIdeaProcess form = Open(new frmIdeaProcess(), "S", "5"))
+			using(frmIdeaProcess form = new frmIdeaProcess().Open("S", "5"))
 			{
-				Assert.Equal("zhang", F<ComboBoxHz2Py>(form, "UCProcessName").Value);
-				Assert.Equal("转研发, 列入下一版", F<UltraTextEditor>(form, "UTEProcessDesc").Text);
+				Assert.Equal("zhang", form.Get<ComboBoxHz2Py>("UCProcessName").Value);
+				Assert.Equal("转研发, 列入下一版", form.Get<UltraTextEditor>("UTEProcessDesc").Text);
 				Assert.Equal(((DateTime)idea["ProcessTime"]).Date, ((DateTime)form.UDTEProcessTime.Value).Date);
 			}
 		}
@@ -272,7 +241,7 @@ namespace WinRD.Tests
 		public void IdeaProcess_DownloadsTheAttachmentByteForByte()
 		{
 			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
-			using(frmIdeaProcess form = Open(new frmIdeaProcess(), "S", "1"))
+			using(frmIdeaProcess form = new frmIdeaProcess().Open("S", "1"))
 			{
 				a.FileName = Path.Combine(Path.GetTempPath(), "download-" + Guid.NewGuid().ToString("N") + ".txt");
 				ClickEditorButton(form, "UTEIdeaSourceFile");
@@ -287,30 +256,30 @@ namespace WinRD.Tests
 		public void SplitList_AddedLinksShowInProcessGrid_RemovedOneIsGone()
 		{
 			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
-			using(frmIdeaProcess form = Open(new frmIdeaProcess(), "F", "4"))
+			using(frmIdeaProcess form = new frmIdeaProcess().Open("F", "4"))
 			{
-				UltraGrid points = F<UltraGrid>(form, "UGIdeaSourceSplit");
+				UltraGrid points = form.Get<UltraGrid>("UGIdeaSourceSplit");
 				Tab(form, "UTCIdeaSource", 1);
-				a.OnForm = Later(f =>
+				a.Drive(f =>
 				{
 					foreach(int point in new[] { 1, 3 })
 					{
-						F<ComboBoxHz2Py>(f, "UCFunctionPoint").Value = point;
-						Click(f, "UBAdd");
+						f.Get<ComboBoxHz2Py>("UCFunctionPoint").Value = point;
+						f.Press("UBAdd");
 					}
-					Click(f, "UBSave");
+					f.Press("UBSave");
 				});
-				Click(form, "UBSet");
+				form.Press("UBSet");
 				Assert.Equal("1,3", Keys(points, "FunctionPointID"));
 
-				a.OnForm = Later(f =>
+				a.Drive(f =>
 				{
-					UltraGrid links = F<UltraGrid>(f, "UGIdeaFunction");
+					UltraGrid links = f.Get<UltraGrid>("UGIdeaFunction");
 					links.ActiveRow = Enumerable.Range(0, links.Rows.Count).Select(r => links.Rows[r]).Single(r => r.Cells["FunctionPointID"].Value.ToString() == "1");
-					Click(f, "UBDelete");
-					Click(f, "UBSave");
+					f.Press("UBDelete");
+					f.Press("UBSave");
 				});
-				Click(form, "UBSet");
+				form.Press("UBSet");
 				Assert.Equal("3", Keys(points, "FunctionPointID"));
 				Assert.Equal(new[] { "保存成功！", "保存成功！" }, a.Texts);
 			}

@@ -24,15 +24,6 @@ namespace WinRD.Tests
 			return WSLayer.GetModuleByCondition("WHERE 1=1").Tables["Module"].Rows.Cast<DataRow>().Where(r => (string)r["ModuleName"] == name).ToArray();
 		}
 
-		private static frmModuleMng OpenMng(string mode, string id)
-		{
-			frmModuleMng mng = new frmModuleMng();
-			mng.mode = mode;
-			mng.id = id;
-			mng.Show();
-			return mng;
-		}
-
 		[Fact]
 		public void List_SearchByScheme_ShowsAllModules_AndExportsThem()
 		{
@@ -58,7 +49,7 @@ namespace WinRD.Tests
 		public void New_SavesAndContinues_ThenTheListFindsIt()
 		{
 			using(DialogAnswerer answerer = new DialogAnswerer(DialogResult.Yes))
-			using(frmModuleMng mng = OpenMng("N", null))
+			using(frmModuleMng mng = new frmModuleMng().Open("N", null))
 			{
 				mng.Get<ComboBoxHz2Py>("UCProductName").Value = "OA";
 				mng.Get<UltraTextEditor>("UTEModuleName").Text = "用印申请";
@@ -84,7 +75,7 @@ namespace WinRD.Tests
 		{
 			DataRow seeded = WSLayer.GetModuleByModuleID("1").Tables["Module"].Rows[0];
 			using(DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
-			using(frmModuleMng mng = OpenMng("M", "1"))
+			using(frmModuleMng mng = new frmModuleMng().Open("M", "1"))
 			{
 				Assert.Equal(seeded["ModuleName"], mng.Get<UltraTextEditor>("UTEModuleName").Text);
 				Assert.Equal(seeded["ProductID"], mng.Get<ComboBoxHz2Py>("UCProductName").Value);
@@ -101,7 +92,7 @@ namespace WinRD.Tests
 		{
 			int before = WSLayer.GetModuleByCondition("WHERE 1=1").Tables["Module"].Rows.Count;
 			using(DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
-			using(frmModuleMng mng = OpenMng("N", null))
+			using(frmModuleMng mng = new frmModuleMng().Open("N", null))
 			{
 				mng.Get<ComboBoxHz2Py>("UCProductName").Value = "OA";
 				mng.Press("UBSave");
@@ -113,7 +104,7 @@ namespace WinRD.Tests
 		[Fact]
 		public void ChoosingAProduct_ListsItsModules()
 		{
-			using(frmModuleMng mng = OpenMng("N", null))
+			using(frmModuleMng mng = new frmModuleMng().Open("N", null))
 			{
 				mng.Get<ComboBoxHz2Py>("UCProductName").Value = "CARGO";
 				string[] expected = WSLayer.GetModuleByCondition("WHERE ProductID='CARGO'").Tables["Module"].Rows.Cast<DataRow>().Select(r => (string)r["ModuleName"]).ToArray();
