@@ -124,7 +124,7 @@ namespace WinRD.Tests
 				contact.Value = null; // cleared by the user: nothing to look up
 				contact.Value = "li";
 				Assert.Equal("010-64660021", form.Get<UltraTextEditor>("UTEContactTel").Text);
-				Assert.Equal("lina@dormevan.com", form.Get<UltraTextEditor>("UTEContactMail").Text);
+				Assert.Equal("lina@example.com", form.Get<UltraTextEditor>("UTEContactMail").Text);
 				Assert.Equal("lina@hotmail.com", form.Get<UltraTextEditor>("UTEContactMsn").Text);
 				a.FileName = attached;
 				ClickEditorButton(form, "UTEIdeaSourceFile");
@@ -133,7 +133,7 @@ namespace WinRD.Tests
 			}
 
 			DataRow idea = WSLayer.QueryIdeaSource("导出时带上表头", "").Tables["IdeaSource"].Rows.Cast<DataRow>().Single();
-			Assert.Equal(new object[] { "li", "010-64660021", "lina@dormevan.com", "lina@hotmail.com", "admin", "系统管理员", "DV001" },
+			Assert.Equal(new object[] { "li", "010-64660021", "lina@example.com", "lina@hotmail.com", "admin", "系统管理员", "DV001" },
 				new[] { "Contact", "ContactTel", "ContactEMail", "ContactMSN", "CreatorID", "CreatorName", "CustomerCode" }.Select(c => idea[c]));
 			DataRow file = WSLayer.GetIdeaSourceFileByIdeaSourceID(idea["IdeaSourceID"].ToString()).Tables["IdeaSourceFile"].Rows.Cast<DataRow>().Single();
 			Assert.EndsWith(Path.GetFileName(attached), (string)file["FileName"]);

@@ -1,4 +1,4 @@
-// Stand-in for the real SOAP proxy (ServiceWse, the WSE client class of the DormeVan service) and
+// Stand-in for the real SOAP proxy (ServiceWse, the WSE client class) and
 // for the server and database behind it, neither of which can be had. It has the members that
 // WinRD's WSLayer and the shell's WebServicesLayer call, and does the server's work for real, in
 // process, on one DataSet shared by all instances:
