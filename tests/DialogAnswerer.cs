@@ -10,7 +10,8 @@ namespace WinRD.Tests
 	/// <summary>
 	/// Answers the modal dialogs (message boxes) the code under test opens, so nothing blocks:
 	/// a WinForms timer finds the modal form and sets its DialogResult. Records each box's text.
-	/// A file dialog (Mono's) gets FileName typed in and its Open/Save button clicked; any other
+	/// A file dialog (Mono's) is turned to FileName's folder, gets FileName typed in and its Open/Save
+	/// button clicked once (still open, with nothing over it, 5 s later: cancelled and noted in Texts); any other
 	/// modal form is handed once to OnForm, which drives and closes it.
 	/// </summary>
 	public sealed class DialogAnswerer : IDisposable
@@ -22,6 +23,7 @@ namespace WinRD.Tests
 		/// <summary>What a driven form threw; Dispose throws it again.</summary>
 		public Exception Failure;
 		private readonly HashSet<Form> handed = new HashSet<Form>();
+		private readonly Dictionary<Form, DateTime> clicked = new Dictionary<Form, DateTime>();
 		private readonly Timer timer = new Timer();
 
 		public DialogAnswerer(DialogResult answer = DialogResult.Yes)
@@ -36,8 +38,22 @@ namespace WinRD.Tests
 					FileDialog fileDialog = Field(f, "owner") as FileDialog;
 					if(fileDialog != null)
 					{
+						if(clicked.ContainsKey(f))
+						{
+							if(DateTime.Now - clicked[f] > TimeSpan.FromSeconds(5) && Application.OpenForms[Application.OpenForms.Count - 1] == f)
+							{
+								Texts.Add("file dialog refused " + FileName);
+								f.DialogResult = DialogResult.Cancel;
+							}
+							continue;
+						}
+						clicked[f] = DateTime.Now;
+						// Mono's dialog opens in the folder it remembers (~/.mono/mwf_config), which may be gone
+						object view = Field(fileDialog, "mwfFileView");
+						view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, System.IO.Path.GetDirectoryName(FileName) });
 						((ComboBox)Field(fileDialog, "fileNameComboBox")).Text = FileName;
-						((Button)Field(fileDialog, "openSaveButton")).PerformClick();
+						Button openSave = (Button)Field(fileDialog, "openSaveButton");
+						f.BeginInvoke(new Action(openSave.PerformClick));
 						continue;
 					}
 					string text = (string)Field(f, "msgbox_text");
