@@ -1613,6 +1613,9 @@ namespace DormeVan.WinRD
 
         private void UCReleasePlanID_ValueChanged(object sender, System.EventArgs e)
         {
+            // With no plan chosen, the release date is left as it is.
+            if (this.UCReleasePlanID.Value == null)
+                return;
             string sReleasePlanID = this.UCReleasePlanID.Value.ToString();
             string sFilter        = "WHERE ReleasePlanID = '" + EscapeSql(sReleasePlanID) + "'";
             this.dsRelease        = WSLayer.GetReleasePlanByCondition(sFilter);

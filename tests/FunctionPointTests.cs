@@ -64,7 +64,11 @@ namespace WinRD.Tests
 				f.Get<UltraTextEditor>("UTEFunctionPointDesc").Text = "回归功能点运价维护";
 				f.Get<UltraTextEditor>("UTEUseGuide").Text = "运价菜单";
 				f.Get<UltraNumericEditor>("UNEEstWorkload").Value = 20;
-				f.Get<ComboBoxHz2Py>("UCReleasePlanID").Value = "3";
+				ComboBoxHz2Py plan = f.Get<ComboBoxHz2Py>("UCReleasePlanID");
+				plan.Value = "1";
+				plan.Text = ""; // the plan cleared: the form stays, the date stays
+				Assert.Equal(new DateTime(2024, 3, 1), f.UDEReleaseTime.Value);
+				plan.Value = "3";
 				Assert.Equal(new DateTime(2024, 12, 31), f.UDEReleaseTime.Value);
 				f.Press("UBSave");
 
@@ -156,18 +160,27 @@ namespace WinRD.Tests
 
 		#region 耗费
 		[Fact]
-		public void RegisterConsumption_FromAFunctionPoint_AddsItsHoursToTheActualWorkload()
+		public void RegisterConsumption_FromAFunctionPoint_TwiceWithContinue_AddsItsHoursToTheActualWorkload()
 		{
-			decimal before = GHelper.GetDBDecimal(FunctionPoint("3")["ActualWorkload"]);
-			using(DialogAnswerer a = new DialogAnswerer(DialogResult.No))
+			DataRow point = FunctionPoint("3");
+			decimal before = GHelper.GetDBDecimal(point["ActualWorkload"]);
+			using(DialogAnswerer a = new DialogAnswerer(DialogResult.Yes))
 			using(frmFunctionPointMng f = new frmFunctionPointMng().Open("M", "3"))
 			{
 				frmConsumptionMng dialog = null;
+				object chosen = null;
 				a.Drive(form =>
 				{
 					dialog = (frmConsumptionMng)form;
 					form.Get<UltraNumericEditor>("UNEHour").Value = 5;
 					form.Get<UltraTextEditor>("UTEConsumptionDesc").Text = "工时统计开发";
+					form.Press("UBSave");
+					a.Answer = DialogResult.No;
+					// 继续 clears the box; the same point is chosen again from the list
+					dialog.UCFunctionPoint.SelectedIndex = dialog.UCFunctionPoint.FindStringExact((string)point["FunctionPointName"]);
+					chosen = dialog.UCFunctionPoint.Value;
+					form.Get<UltraNumericEditor>("UNEHour").Value = 2;
+					form.Get<UltraTextEditor>("UTEConsumptionDesc").Text = "工时统计测试";
 					form.Press("UBSave");
 				});
 				UltraTabControl tabs = f.Get<UltraTabControl>("ultraTabControl1");
@@ -175,12 +188,15 @@ namespace WinRD.Tests
 				f.Press("UBSet");
 				Assert.Null(a.Failure);
 
-				Assert.Equal(new object[] { "W", "3" }, new[] { dialog.mode, Convert.ToString(dialog.UCFunctionPoint.Value) });
-				Assert.Equal(new[] { "新的耗费创建成功，是否继续!" }, a.Texts);
-				Assert.Equal(before + 5, f.Get<UltraNumericEditor>("UNEActualWorkload").Value);
-				Assert.Equal("工时统计开发", Rows(f.Get<UltraGrid>("UGConsumption")).Single().Cells["ConsumptionDesc"].Value);
+				Assert.Equal(new object[] { "W", "3" }, new[] { dialog.mode, Convert.ToString(chosen) });
+				Assert.Equal(new[] { "新的耗费创建成功，是否继续!", "新的耗费创建成功，是否继续!" }, a.Texts);
+				Assert.Equal(before + 7, f.Get<UltraNumericEditor>("UNEActualWorkload").Value);
+				UltraNumericEditor progress = f.Get<UltraNumericEditor>("UNEAccuWorkload");
+				decimal percent = (before + 7) / GHelper.GetDBDecimal(point["EstWorkload"]) * 100;
+				Assert.Equal(new object[] { percent, Math.Round(percent).ToString() }, new[] { progress.Value, progress.Text });
+				Assert.Equal(new[] { "工时统计开发", "工时统计测试" }, Rows(f.Get<UltraGrid>("UGConsumption")).Select(r => (string)r.Cells["ConsumptionDesc"].Value).OrderBy(d => d, StringComparer.Ordinal));
 			}
-			Assert.Equal(before + 5, FunctionPoint("3")["ActualWorkload"]);
+			Assert.Equal(before + 7, FunctionPoint("3")["ActualWorkload"]);
 		}
 
 		[Fact]

@@ -54,6 +54,17 @@ namespace WinRD.Tests
 			Application.DoEvents();
 		}
 
+		/// <summary>Double-clicks the grid's data area at a point, as the mouse does.</summary>
+		private static void DoubleClick(UltraGrid grid, Func<DataGridView, System.Drawing.Point> at)
+		{
+			DataGridView data = grid.Get<DataGridView>("grid");
+			System.Drawing.Point p = at(data);
+			foreach(string raise in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp", "OnDoubleClick" })
+				data.GetType().GetMethod(raise, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(data,
+					new object[] { raise == "OnDoubleClick" ? EventArgs.Empty : new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
+			Application.DoEvents();
+		}
+
 		private static DataRow Idea(string id)
 		{
 			return WSLayer.GetIdeaSourceByIdeaSourceID(id).Tables["IdeaSource"].Rows[0];
@@ -191,8 +202,9 @@ namespace WinRD.Tests
 
 		#region frmIdeaList
 		[Fact]
-		public void IdeaList_SchemeSearch_AndFreeTextQuery()
+		public void IdeaList_SchemeSearch_AndFreeTextQuery_DoubleClickOpensOnlyARow()
 		{
+			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
 			using(frmIdeaList form = new frmIdeaList().Open(null, null))
 			{
 				UltraCombo scheme = form.Get<UltraCombo>("UCQueryScheme");
@@ -205,6 +217,16 @@ namespace WinRD.Tests
 				scheme.Text = "Excel";
 				form.Press("UBSearch");
 				Assert.Equal("1,3", Keys(grid, "IdeaSourceID"));
+
+				List<string> opened = new List<string>();
+				a.Drive(f => opened.Add(((frmIdeaMng)f).mode + ((frmIdeaMng)f).id));
+				grid.ActiveRow = grid.Rows[0];
+				DoubleClick(grid, d => new System.Drawing.Point(d.RowHeadersWidth + 5, d.ColumnHeadersHeight / 2));
+				DoubleClick(grid, d => new System.Drawing.Point(d.RowHeadersWidth + 5, d.Height - 5));
+				DoubleClick(grid, d => new System.Drawing.Point(d.RowHeadersWidth + 5, d.GetRowDisplayRectangle(1, false).Top + 5));
+				Assert.Null(a.Failure);
+				Assert.Empty(a.Texts);
+				Assert.Equal(new[] { "M" + grid.Rows[1].Cells["IdeaSourceID"].Value }, opened);
 			}
 		}
 		#endregion

@@ -72,13 +72,15 @@ namespace WinRD.Tests
 		}
 
 		[Fact]
-		public void SaveCJob_ByRef_HandsTheKeysBack()
+		public void SaveCJob_ByRef_HandsTheKeysBack_TheBalanceViewFindsItsRows()
 		{
 			DataSet job = WSLayer.GetCJobByCondition("WHERE 1=0");
 			job.Tables["CJob"].Rows.Add(job.Tables["CJob"].NewRow());
 			DataSet goods = WSLayer.GetCJobGoodsByCondition("WHERE 1=0");
 			goods.Tables["CJobGoods"].Rows.Add(goods.Tables["CJobGoods"].NewRow());
 			DataSet balance = WSLayer.GetCJobBalanceByCondition("WHERE 1=0");
+			foreach(object[] fee in new[] { new object[] { "Income", 300m }, new object[] { "Payout", 200m }, new object[] { "Income", 50m } })
+				balance.Tables["CJobBalance"].Rows.Add(null, null, fee[0], "OF", "RMB", fee[1]);
 			DataSet log = WSLayer.GetCJobLogByCondition("WHERE 1=0");
 			DataSet sent = job;
 
@@ -88,6 +90,8 @@ namespace WinRD.Tests
 			string jobID = job.Tables["CJob"].Rows[0]["CJobID"].ToString();
 			Assert.NotEqual("", jobID);
 			Assert.Equal(jobID, goods.Tables["CJobGoods"].Rows[0]["CJobID"].ToString());
+			DataTable income = WSLayer.GetVJobBalanceByCondition("WHERE BalanceDirectionID = 'Income'").Tables["VJobBalance"];
+			Assert.Equal(new object[] { 300m, 50m }, income.Rows.Cast<DataRow>().Where(r => jobID.Equals(r["CJobID"])).Select(r => r["Amount"]));
 		}
 
 		[Fact]

@@ -234,7 +234,10 @@ namespace DormeVan.WinMain
 
 		private void UGList_DoubleClick(object sender, System.EventArgs e)
 		{
-			UBModify_Click(sender, e);
+			// Only a double-click on a row opens it: one on a header or the empty space has no row.
+			Infragistics.Win.UIElement element = this.UGList.DisplayLayout.UIElement.LastElementEntered;
+			if (element.GetContext(typeof(Infragistics.Win.UltraWinGrid.UltraGridRow)) != null)
+				UBModify_Click(sender, e);
 		}
 
 		private void UBClose_Click(object sender, System.EventArgs e)

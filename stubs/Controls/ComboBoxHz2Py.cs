@@ -73,6 +73,10 @@ namespace LHHComLib
 				this.quiet = true;
 				try
 				{
+					// a text that the selected item does not show leaves no item selected
+					BoundComboItem selected = this.SelectedItem as BoundComboItem;
+					if (selected != null && selected.Text != value)
+						this.SelectedIndex = -1;
 					base.Text = value;
 				}
 				finally

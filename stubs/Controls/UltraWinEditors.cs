@@ -4,8 +4,9 @@
 // Each editor is built on the WinForms control it resembles: UltraTextEditor a TextBox (its
 // ButtonsRight are small buttons at its right edge raising EditorButtonClick with the button),
 // UltraDateTimeEditor a DateTimePicker whose Value may be null (shown blank), UltraNumericEditor
-// a TextBox holding a decimal or nothing, UltraCheckEditor a CheckBox, UltraOptionSet a row or
-// column of radio buttons. Appearances, display styles, masks and borders only keep their values.
+// a TextBox holding a decimal or nothing (shown as its MaskInput says), UltraCheckEditor a
+// CheckBox, UltraOptionSet a row or column of radio buttons. Appearances, display styles and
+// borders only keep their values.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -311,9 +312,15 @@ namespace Infragistics.Win.UltraWinEditors
 
 	#region UltraNumericEditor
 
-	/// <summary>A text box holding a number: Value is a decimal, or null when empty.</summary>
+	/// <summary>
+	/// A text box holding a number: Value is a decimal, or null when empty. A value set by the
+	/// code is shown as MaskInput says (the n's after a '.' are the decimals; none, a whole
+	/// number) and read back unrounded while its text is unchanged.
+	/// </summary>
 	public class UltraNumericEditor : TextBox, ISupportInitialize
 	{
+		private decimal? number;
+
 		public UltraNumericEditor()
 		{
 			this.TextAlign = HorizontalAlignment.Right;
@@ -331,18 +338,34 @@ namespace Infragistics.Win.UltraWinEditors
 		{
 			get
 			{
-				decimal number;
-				if (decimal.TryParse(this.Text.Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out number))
-					return number;
+				if (this.number.HasValue && this.Text == this.Shown(this.number.Value))
+					return this.number.Value;
+				decimal typed;
+				if (decimal.TryParse(this.Text.Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out typed))
+					return typed;
 				return null;
 			}
 			set
 			{
+				this.number = null;
 				if (value == null || value is DBNull || Convert.ToString(value).Trim() == string.Empty)
 					this.Text = string.Empty;
 				else
-					this.Text = Convert.ToDecimal(value, CultureInfo.CurrentCulture).ToString(CultureInfo.CurrentCulture);
+				{
+					this.number = Convert.ToDecimal(value, CultureInfo.CurrentCulture);
+					this.Text = this.Shown(this.number.Value);
+				}
 			}
+		}
+
+		/// <summary>The number as MaskInput shows it; as it is without a mask.</summary>
+		private string Shown(decimal value)
+		{
+			if (string.IsNullOrEmpty(this.MaskInput))
+				return value.ToString(CultureInfo.CurrentCulture);
+			int point = this.MaskInput.IndexOf('.');
+			int decimals = point < 0 ? 0 : this.MaskInput.Substring(point + 1).Split('n').Length - 1;
+			return Math.Round(value, decimals, MidpointRounding.AwayFromZero).ToString("F" + decimals, CultureInfo.CurrentCulture);
 		}
 
 		void ISupportInitialize.BeginInit()

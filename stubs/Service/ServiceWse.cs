@@ -200,7 +200,10 @@ namespace WinRD.WebService
 		public DataSet GetStatTaxInvoice(string whereString) { return GetByCondition("StatTaxInvoice", whereString); }
 		public DataSet GetFileCStatCoagent(string whereString) { return GetByCondition("FileCStatCoagent", whereString); }
 		public DataSet GetFileCStatCJob(string whereString) { return GetByCondition("FileCStatCJob", whereString); }
-		public DataSet GetVJobBalanceByCondition(string condition) { return GetByCondition("VJobBalance", condition); }
+		/// <summary>
+		/// 运单结算视图: 存下的 CJobBalance 行, 以表名 VJobBalance 答复
+		/// </summary>
+		public DataSet GetVJobBalanceByCondition(string condition) { return GetByCondition("CJobBalance", condition, "VJobBalance"); }
 		#endregion
 
 		#region 主程序 (WebServicesLayer)
@@ -375,12 +378,15 @@ namespace WinRD.WebService
 		#endregion
 
 		#region 查询
-		private static DataSet GetByCondition(string tableName, string condition)
+		/// <summary>
+		/// The table's rows that meet the condition, answered under name (the table's own by default).
+		/// </summary>
+		private static DataSet GetByCondition(string tableName, string condition, string name = null)
 		{
 			return Read(() =>
 			{
 				DataTable table = Table(tableName);
-				return Answer(Copy(table, Where(table, condition), tableName));
+				return Answer(Copy(table, Where(table, condition), name ?? tableName));
 			});
 		}
 
