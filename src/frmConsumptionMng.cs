@@ -577,11 +577,10 @@ namespace DormeVan.WinRD
             // Assumes the function point exists. Rows[0] throws if the query returns no row.
             DataRow drFunctionPoint = dsFunctionPoint.Tables["FunctionPoint"].Rows[0];
            
-            if (base.mode == "W")
+            if (base.mode == "W" || base.mode == "N")
             {
-                // Mode W adds the full hours of the new entry to the function point. In mode N
-                // neither branch runs, so the function point is saved back with its workload
-                // unchanged.
+                // A new entry, from the function point (W) or the consumption list (N), adds its
+                // full hours to the function point.
                 newactualworkload = GHelper.GetDBDecimal(drFunctionPoint["ActualWorkload"]) + GHelper.GetDBDecimal(dsConsumption.Tables[0].Rows[0]["ConsumptionHours"]);
                 drFunctionPoint["ActualWorkload"] = newactualworkload;
                 

@@ -1301,11 +1301,11 @@ namespace DormeVan.WinRD
 				frm.ShowDialog();
 				this.id=ideasourceid;
 				frm.Dispose();
-				// SetDefaultValue rebinds the grid when links remain, so this second call binds it
-				// again. If every link was removed in the dialog, this call throws on the empty
-				// list, and the catch only writes the error to the log.
+				// SetDefaultValue rebinds the grid when links remain. If every link was removed in
+				// the dialog, the points still shown are cleared.
 				SetDefaultValue();
-				LoadUGIdeaSourceSplit();
+				if(dsFunction.Tables["IdeaFunction"].Rows.Count==0)
+					dsFunctionPoint.Tables["FunctionPoint"].Clear();
 			}
 			catch(System.Exception ex)
 			{

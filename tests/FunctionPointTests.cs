@@ -203,6 +203,7 @@ namespace WinRD.Tests
 		public void ConsumptionList_ModifyAddsOnlyTheDifference_NewSavesTheTime_ShownBySchemeAndText()
 		{
 			decimal before = GHelper.GetDBDecimal(FunctionPoint("1")["ActualWorkload"]);
+			decimal beforeNew = GHelper.GetDBDecimal(FunctionPoint("4")["ActualWorkload"]);
 			using(DialogAnswerer a = new DialogAnswerer(DialogResult.No))
 			using(frmConsumptionList list = new frmConsumptionList())
 			{
@@ -234,6 +235,7 @@ namespace WinRD.Tests
 					new[] { "FunctionPointID", "ConsumptionHours", "Principal", "CreateID" }.Select(k => added.Cells[k].Value));
 			}
 			Assert.Equal(before + 3, FunctionPoint("1")["ActualWorkload"]);
+			Assert.Equal(beforeNew + 3, FunctionPoint("4")["ActualWorkload"]);
 		}
 		#endregion
 

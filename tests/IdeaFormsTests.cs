@@ -303,9 +303,18 @@ namespace WinRD.Tests
 				});
 				form.Press("UBSet");
 				Assert.Equal("3", Keys(points, "FunctionPointID"));
-				Assert.Equal(new[] { "保存成功！", "保存成功！" }, a.Texts);
+
+				a.Drive(f =>
+				{
+					f.Get<UltraGrid>("UGIdeaFunction").ActiveRow = f.Get<UltraGrid>("UGIdeaFunction").Rows[0];
+					f.Press("UBDelete");
+					f.Press("UBSave");
+				});
+				form.Press("UBSet");
+				Assert.Equal(0, points.Rows.Count);
+				Assert.Equal(new[] { "保存成功！", "保存成功！", "保存成功！" }, a.Texts);
 			}
-			Assert.Equal(new object[] { 3 }, WSLayer.GetIdeaFunctionByCondition("WHERE IdeaSourceID = 4").Tables["IdeaFunction"].Rows.Cast<DataRow>().Select(r => r["FunctionPointID"]));
+			Assert.Empty(WSLayer.GetIdeaFunctionByCondition("WHERE IdeaSourceID = 4").Tables["IdeaFunction"].Rows);
 		}
 		#endregion
 
