@@ -279,6 +279,7 @@ namespace DormeVan.WinRD
             this.ultraButton4.Size = new System.Drawing.Size(70, 26);
             this.ultraButton4.TabIndex = 110;
             this.ultraButton4.Text = "关闭";
+            this.ultraButton4.Click += new System.EventHandler(this.UBClose_Click);
             // 
             // UGFunction
             // 
@@ -987,9 +988,10 @@ namespace DormeVan.WinRD
             }
             catch (Exception ex)
             {
-                // Errors here are logged and swallowed, not rethrown.
+                // Errors here are logged and shown, not rethrown.
                 string strLog = "frmIdeaList.BTNModeify_Click:" + ex.ToString();
                 DormeVan.SystemFrameworks.UserLog.Write(strLog);
+                DormeVan.WinMain.Helper.MsgError(ex.Message);
             }
         }
 
@@ -1013,10 +1015,11 @@ namespace DormeVan.WinRD
                     ultraGridExcelExporter1.Export(UGIdeaSource, saveFileDialog1.FileName);
                     DormeVan.WinMain.Helper.MsgInformation("导出成功！");
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // Every export failure shows this grouping message, whatever its cause.
-                    DormeVan.WinMain.Helper.MsgInformation("分组之后暂时不支持导出，请取消分组！");
+                    // The failure is logged and its cause shown, with the hint on grouping.
+                    DormeVan.SystemFrameworks.UserLog.Write("Form1.UBExport_Click:" + ex.ToString());
+                    DormeVan.WinMain.Helper.MsgInformation("导出失败！" + ex.Message + "\n分组之后暂时不支持导出，请取消分组！");
                 }
             }
         }

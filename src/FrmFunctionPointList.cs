@@ -450,9 +450,10 @@ namespace DormeVan.WinRD
             }
             catch(Exception ex)
             {
-                // Errors are only logged, so a failure here shows no message to the user.
+                // Errors are logged and shown to the user.
                 string msg="frmFunctionPointList.UBModeify_Click:"+ex.ToString();
                 DormeVan.SystemFrameworks.UserLog.Write(msg);
+                Helper.MsgError(ex.Message);
             }
         }
 

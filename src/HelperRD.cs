@@ -482,12 +482,24 @@ namespace DormeVan.WinRD
             foreach (System.Data.DataRowView drv in dv)
             {
                 if (drv.Row.RowState == System.Data.DataRowState.Deleted) continue;
+                // Do-for fees are left out of the payout as they are of the income, so a fee
+                // booked on both sides does not change the gross profit.
+                feeTypeID = DormeVan.Common.GHelper.GetDBString(drv["FeeTypeID"]);
+                bool isDoFor = false;
+                foreach (System.Data.DataRow feeType in WinMain.frmMain.memoryDB.Tables["CFeeType"].Rows)
+                {
+                    if (DormeVan.Common.GHelper.GetDBString(feeType["CFeeTypeID"]) == feeTypeID && DormeVan.Common.GHelper.GetDBBool(feeType["IsDoFor"]))
+                        isDoFor = true;
+                }
+                if (isDoFor)
+                {
+                    continue;
+                }
                 amount2 = DormeVan.Common.GHelper.GetDBDecimal(drv["Amount"]);
                 moneyTypeID2 = DormeVan.Common.GHelper.GetDBString(drv["MoneyTypeID"]);
 
-                // Payout rows use the same conversion as income, and do-for fee types are not
-                // skipped here, so an excluded do-for income can still have its matching payout
-                // subtracted. Deleted rows are skipped here as well.
+                // Payout rows use the same conversion as income. Deleted rows are skipped here as
+                // well.
                 sum -= amount2 * WinMain.Helper.GetExchangeRate(moneyTypeID2);
             }
 

@@ -330,6 +330,7 @@ namespace DormeVan.WinRD
 			{
 				string errStr = "frmConsumptionList.UBModeify_Click:" + ex.ToString();
 				UserLog.Write(errStr);
+				DormeVan.WinMain.Helper.MsgError(ex.Message);
 			}	
 		}
 

@@ -41,6 +41,7 @@ namespace DormeVan.WinRD
         private DataSet dsFunction = new FunctionPointData();
         private DataSet dsFunctionPoint = new FunctionPointData();
         private decimal oldactualworkload = new System.Decimal(0);
+        private string oldfunctionpointid = string.Empty;
 
         public frmConsumptionMng()
         {
@@ -540,8 +541,8 @@ namespace DormeVan.WinRD
             drConsumption["ConsumptionHours"] = Helper.GetControlValue(UNEHour);
             drConsumption["ConsumptionDesc"] = Helper.GetControlValue(UTEConsumptionDesc);
 
-            // Only mode N stamps the creator and the creation time.
-            if (base.mode == "N")
+            // New entries (modes N and W) stamp the creator and the creation time.
+            if (base.mode == "N" || base.mode == "W")
             {
                 drConsumption["CreateID"] = WinMain.frmMain.operatorID;
                 drConsumption["CreateTime"] = WinMain.Helper.GetSysTime();
@@ -559,9 +560,10 @@ namespace DormeVan.WinRD
             UCFunctionPoint.Value = GHelper.GetDBString(drConsumption["FunctionPointID"]);
             UNEHour.Value = GHelper.GetDBDecimal(drConsumption["ConsumptionHours"]);
             UTEConsumptionDesc.Text = GHelper.GetDBString(drConsumption["ConsumptionDesc"]);
-            // Stores the hours as loaded so a later save in edit mode can apply the difference. In
-            // other modes it stays 0.
+            // Stores the hours and the function point as loaded so a later save in edit mode can
+            // apply the difference. In other modes they stay 0 and empty.
             oldactualworkload = GHelper.GetDBDecimal(drConsumption["ConsumptionHours"]);
+            oldfunctionpointid = GHelper.GetDBString(drConsumption["FunctionPointID"]);
         }
 
         private void SaveFunctionAcutualWorkload()
@@ -588,10 +590,23 @@ namespace DormeVan.WinRD
 
             if (base.mode == "M")
             {
+                // An entry moved to another function point takes its old hours off the old one,
+                // and the new one gets the full hours.
+                if (functionpointid != oldfunctionpointid)
+                {
+                    DataSet dsOldFunctionPoint = WSLayer.GetFunctionPointByFunctionPointID(oldfunctionpointid);
+                    DataRow drOldFunctionPoint = dsOldFunctionPoint.Tables["FunctionPoint"].Rows[0];
+                    drOldFunctionPoint["ActualWorkload"] = GHelper.GetDBDecimal(drOldFunctionPoint["ActualWorkload"]) - oldactualworkload;
+                    WSLayer.SaveFunctionPoint(dsOldFunctionPoint);
+                    oldactualworkload = 0;
+                }
                 // Edit mode adds only the change. Example: ActualWorkload 10, old hours 3, new
                 // hours 5 gives 10 + 5 - 3 = 12.
                 newactualworkload = GHelper.GetDBDecimal(drFunctionPoint["ActualWorkload"]) + GHelper.GetDBDecimal(dsConsumption.Tables[0].Rows[0]["ConsumptionHours"])-oldactualworkload;
                 drFunctionPoint["ActualWorkload"] = newactualworkload;
+                // The hours and point just saved are what the next save in this dialog changes.
+                oldactualworkload = GHelper.GetDBDecimal(dsConsumption.Tables[0].Rows[0]["ConsumptionHours"]);
+                oldfunctionpointid = functionpointid;
             }
             WSLayer.SaveFunctionPoint(dsFunctionPoint);
         }

@@ -1460,16 +1460,17 @@ namespace DormeVan.WinRD
             FunctionPoint["ShowProgress"]      = DormeVan.WinMain.Helper.GetControlValue(this.UNEShowProgress);
             FunctionPoint["ActualWorkload"]    = DormeVan.WinMain.Helper.GetControlValue(this.UNEActualWorkload);
             FunctionPoint["ReleasePlanID"]     = DormeVan.WinMain.Helper.GetControlValue(this.UCReleasePlanID);
-            FunctionPoint["ApprovalTime"]      = DormeVan.WinMain.Helper.GetControlValue(this.UDEReleaseTime);
+            FunctionPoint["ApprovalTime"]      = DormeVan.WinMain.Helper.GetControlValue(this.UDEApprovalTiem);
             FunctionPoint["PriLevelID"]        = DormeVan.WinMain.Helper.GetControlValue(this.UCPriority);
             FunctionPoint["Windows"]           = DormeVan.WinMain.Helper.GetControlValue(this.UTEWindows);
 
-            // Each flag is written only when its box is checked. An unchecked box leaves the
-            // loaded column value as it was.
+            // Each flag follows its box: 1 when checked, 0 when not.
             if (this.UCEIsPublic.Checked)
             {
                 FunctionPoint["IsPublic"] = 1;
             }
+            else
+                FunctionPoint["IsPublic"] = 0;
             // When the record is approved, the approver is the current operator, and the approval
             // date and memo are taken from the confirmation tab.
             if (this.UCEIsApproval.Checked)
@@ -1479,6 +1480,8 @@ namespace DormeVan.WinRD
                 FunctionPoint["Memo"]         = DormeVan.WinMain.Helper.GetControlValue(this.UTEMemo);
                 FunctionPoint["ApprovalTime"] = DormeVan.WinMain.Helper.GetControlValue(this.UDEApprovalTiem);
             }
+            else
+                FunctionPoint["IsApproval"] = 0;
             // When a completion request is made, the applicant is the current operator.
             if (this.UCEIsApply.Checked)
             {
@@ -1486,6 +1489,8 @@ namespace DormeVan.WinRD
                 FunctionPoint["ApplyID"]   = WinMain.frmMain.operatorID;
                 FunctionPoint["ApplyTime"] = DormeVan.WinMain.Helper.GetControlValue(this.UDTApplyTime);
             }
+            else
+                FunctionPoint["IsApply"] = 0;
         }
 
         private void SetControlsValue()
@@ -1713,7 +1718,10 @@ namespace DormeVan.WinRD
                         DormeVan.WinMain.Helper.MsgInformation("修改成功!");
                 }
             }
-            catch { }            
+            catch (Exception ex)
+            {
+                DormeVan.WinMain.Helper.MsgError("保存失败！" + ex.Message);
+            }
         }
 
         private void UBSet_Click(object sender, System.EventArgs e)

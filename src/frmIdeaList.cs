@@ -605,6 +605,7 @@ namespace DormeVan.WinRD
 			{
 				string log="frmIdeaList.BTNModeify_Click:" + lEx.ToString();
 				UserLog.Write(log);
+				Helper.MsgError(lEx.Message);
 			}
 		}
 	}

@@ -1516,7 +1516,7 @@ namespace DormeVan.WinRD
                     fileRow["FileContent"] = bytefile;
                     fileRow["FileName"] = Helper.GetControlValue(UTEIdeaSourceFile);
                 }
-                if ((dsIdeaSourceFile.Tables["IdeaSourceFile"].Rows.Count != 0) && (UTEIdeaSourceFile.Text != dsIdeaSourceFile.Tables["IdeaSourceFile"].Rows[0]["FileName"].ToString()))
+                if ((dsIdeaSourceFile.Tables["IdeaSourceFile"].Rows.Count != 0) && (fullname != "") && (UTEIdeaSourceFile.Text != dsIdeaSourceFile.Tables["IdeaSourceFile"].Rows[0]["FileName"].ToString()))
                 {
                     fileRow = dsIdeaSourceFile.Tables["IdeaSourceFile"].Rows[0];
                     fileRow["FileContent"] = bytefile;
@@ -1544,7 +1544,8 @@ namespace DormeVan.WinRD
 				else 
 					row["IsComfirm"] = 0;
 
-				if (UCEIsProcessFinish.Checked == true)
+				// 没选满意度时, 满意度不变
+				if (UCEIsProcessFinish.Checked == true && UOSDOS.Value != null)
 				{
 					if(UOSDOS.Value.ToString()=="good")
 						row["DOS"] = Dosgood;
@@ -1605,7 +1606,8 @@ namespace DormeVan.WinRD
 
 		private void UTEIdeaSourceFile_EditorButtonClick(object sender, Infragistics.Win.UltraWinEditors.EditorButtonEventArgs e)
 		{
-			this.openFD = new System.Windows.Forms.OpenFileDialog();
+			if (this.openFD == null)
+				this.openFD = new System.Windows.Forms.OpenFileDialog();
             this.openFD.Filter = "文档类型(*.doc;*.xls;*.txt;*.pdf;*.tiff;*.eml)|*.doc;*.xls;*.txt;*.pdf;*.tiff;*.eml|所有文件(*.*)|*.*";
             this.openFD.RestoreDirectory = true;
 			if (this.openFD.ShowDialog() == DialogResult.OK)
@@ -1622,6 +1624,7 @@ namespace DormeVan.WinRD
 					string DebugMessage = "this.UTEIdeaSourceFile_EditorButtonClick:filename=" + filename;
 					SystemFrameworks.UserLog.Write(DebugMessage);
 					UTEIdeaSourceFile.Text = string.Empty;
+					fullname = string.Empty;
 					MessageBox.Show(this,"选择文件发生错误！可能原因：\n(1).文件已经被其他程序打开 \n (2).文件不存在" + ex.ToString(),"提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 				}
 			}
@@ -1653,8 +1656,10 @@ namespace DormeVan.WinRD
                         Helper.MsgInformation("修改成功!");
 				}
 			}
-			catch
-			{}
+			catch (System.Exception ex)
+			{
+				Helper.MsgError("保存失败！" + ex.Message);
+			}
 		}
 		
 		private void UBDetail_Click(object sender, System.EventArgs e)
@@ -1666,7 +1671,6 @@ namespace DormeVan.WinRD
 					frmReleaseDeltail frmDetail = new frmReleaseDeltail();
 					frmDetail.id = UGReleasePlan.ActiveRow.Cells["ReleasePlanID"].Value.ToString();
 					frmDetail.ShowDialog();
-					id = frmDetail.id;
 					frmDetail.Dispose();
 				}
 				else

@@ -1224,7 +1224,7 @@ namespace DormeVan.WinRD
 		#region 按钮事件
 		/// <summary>
 		/// Checks the handler and description first, then writes the row and saves it. Any
-		/// exception, including one thrown again from SetDataSetValue, ends here with no message to
+		/// exception, including one thrown again from SetDataSetValue, ends here and is shown to
 		/// the user.
 		/// </summary>
 		private void UBSave_Click(object sender, System.EventArgs e)
@@ -1257,9 +1257,9 @@ namespace DormeVan.WinRD
 				
 			}
 			}
-			catch
+			catch(System.Exception ex)
 			{
-				
+				WinMain.Helper.MsgError("保存失败！"+ex.Message);
 			}
 		
 		}

@@ -308,9 +308,10 @@ namespace DormeVan.WinRD
             }
             catch (Exception ex)
             {
-                // Errors are only logged, so a failed edit shows nothing to the user.
+                // Errors are logged and shown to the user.
                 string errMsg = "frmModuleList.BTNModeify_Click:" + ex.ToString();
                 DormeVan.SystemFrameworks.UserLog.Write(errMsg);
+                DormeVan.WinMain.Helper.MsgError(ex.Message);
             }
         }
 

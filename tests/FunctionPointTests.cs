@@ -87,7 +87,7 @@ namespace WinRD.Tests
 				List<UltraGridRow> rows = Search(list, null, "回归功能点运价维护");
 				Assert.Equal(2, rows.Count);
 				UltraGridRow row = rows.Single(r => (string)r.Cells["FunctionPointDesc"].Value == "回归功能点运价维护");
-				Assert.Equal(new object[] { "CARGO", 5, "admin", "3", new DateTime(2024, 12, 31), 20m },
+				Assert.Equal(new object[] { "CARGO", 5, "admin", "3", DBNull.Value, 20m },
 					new[] { "ProductID", "ModuleID", "Principal", "ReleasePlanID", "ApprovalTime", "EstWorkload" }.Select(k => row.Cells[k].Value));
 			}
 		}
@@ -108,6 +108,7 @@ namespace WinRD.Tests
 						loaded = new[] { form.Get<UltraNumericEditor>("UNEAccuWorkload").Value, form.Get<ComboBoxHz2Py>("UCModeule").Text };
 						form.Get<UltraTextEditor>("UTEFunctionPointName").Text = "需求处理流程改";
 						form.Get<UltraCheckEditor>("UCEIsApply").Checked = true;
+						form.Get<UltraCheckEditor>("UCEIsPublic").Checked = false;
 						form.Press("UBSave");
 					});
 					list.Press("UBModify");
@@ -117,6 +118,7 @@ namespace WinRD.Tests
 				}
 				DataRow applied = FunctionPoint("2");
 				Assert.Equal(new object[] { 1, "admin", DateTime.Today }, new[] { applied["IsApply"], applied["ApplyID"], ((DateTime)applied["ApplyTime"]).Date });
+				Assert.Equal(new object[] { 0, DBNull.Value }, new[] { applied["IsPublic"], applied["ApprovalTime"] });
 
 				frmMain.operatorID = "zhang";
 				using(frmFunctionPointMng f = new frmFunctionPointMng().Open("M", "2"))
@@ -203,6 +205,7 @@ namespace WinRD.Tests
 		public void ConsumptionList_ModifyAddsOnlyTheDifference_NewSavesTheTime_ShownBySchemeAndText()
 		{
 			decimal before = GHelper.GetDBDecimal(FunctionPoint("1")["ActualWorkload"]);
+			decimal beforeMoved = GHelper.GetDBDecimal(FunctionPoint("5")["ActualWorkload"]);
 			decimal beforeNew = GHelper.GetDBDecimal(FunctionPoint("4")["ActualWorkload"]);
 			using(DialogAnswerer a = new DialogAnswerer(DialogResult.No))
 			using(frmConsumptionList list = new frmConsumptionList())
@@ -222,19 +225,29 @@ namespace WinRD.Tests
 					}
 					form.Get<UltraNumericEditor>("UNEHour").Value = m.mode == "N" ? 3 : 11;
 					form.Press("UBSave");
+					if(m.mode == "M")
+					{
+						Assert.Equal(before + 3, FunctionPoint("1")["ActualWorkload"]);
+						form.Get<UltraNumericEditor>("UNEHour").Value = 12;
+						form.Press("UBSave"); // saved again: only the hour more
+						Assert.Equal(before + 4, FunctionPoint("1")["ActualWorkload"]);
+						m.UCFunctionPoint.Value = 5;
+						form.Press("UBSave"); // moved: its hours leave point 1 for point 5
+						Assert.Equal(before - 8, FunctionPoint("1")["ActualWorkload"]);
+						Assert.Equal(beforeMoved + 12, FunctionPoint("5")["ActualWorkload"]);
+					}
 				});
 				list.Press("UBModify");
 				list.Press("UBNew");
 				Assert.Null(a.Failure);
 
 				Assert.Equal(new[] { "M1", "N" }, modes);
-				Assert.Equal(new[] { "修改成功!", "新的耗费创建成功，是否继续!" }, a.Texts);
-				Assert.Equal(11m, Rows(grid).Single(r => r.Cells["ConsumptionID"].Value.Equals(1)).Cells["ConsumptionHours"].Value);
+				Assert.Equal(new[] { "修改成功!", "修改成功!", "修改成功!", "新的耗费创建成功，是否继续!" }, a.Texts);
+				Assert.Equal(12m, Rows(grid).Single(r => r.Cells["ConsumptionID"].Value.Equals(1)).Cells["ConsumptionHours"].Value);
 				UltraGridRow added = Search(list, null, "回归耗费订舱单").Single();
 				Assert.Equal(new object[] { 4, 3m, "admin", "admin" },
 					new[] { "FunctionPointID", "ConsumptionHours", "Principal", "CreateID" }.Select(k => added.Cells[k].Value));
 			}
-			Assert.Equal(before + 3, FunctionPoint("1")["ActualWorkload"]);
 			Assert.Equal(beforeNew + 3, FunctionPoint("4")["ActualWorkload"]);
 		}
 		#endregion

@@ -66,7 +66,7 @@ namespace WinRD.Tests
 		}
 
 		[Fact]
-		public void GrossProfit_IncomeLessPayoutAtTheirRates_DoForIncomeLeftOut()
+		public void GrossProfit_IncomeLessPayoutAtTheirRates_DoForFeeLeftOutOnBothSides()
 		{
 			DataSet balance = new DataSet();
 			DataTable table = WSLayer.GetCJobBalanceByCondition("WHERE 1=0").Tables[0].Copy();
@@ -83,7 +83,7 @@ namespace WinRD.Tests
 				table.Rows.Add(row);
 			}
 
-			Assert.Equal(100m * 7.1m + 30m - 50m - 10m * 7.8m, HelperRD.GetJobBalanceInfoGrossProfit(balance));
+			Assert.Equal(100m * 7.1m + 30m - 10m * 7.8m, HelperRD.GetJobBalanceInfoGrossProfit(balance));
 		}
 	}
 }

@@ -156,18 +156,27 @@ namespace WinRD.Tests
 		public void IdeaMng_Modify_LoadsAndSavesTheChange_KeepingTheCreator()
 		{
 			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
-			using(frmIdeaMng form = new frmIdeaMng().Open("M", "2"))
 			{
-				UltraTextEditor desc = form.Get<UltraTextEditor>("UTEIdeaSourceDesc");
-				Assert.Equal("订舱单打印格式需要调整为新版抬头", desc.Text);
-				desc.Text = "订舱单打印改用新版抬头";
-				form.Press("UBSave");
-				Assert.Equal(new[] { "修改成功!" }, a.Texts);
+				using(frmIdeaMng form = new frmIdeaMng().Open("M", "2"))
+				{
+					UltraTextEditor desc = form.Get<UltraTextEditor>("UTEIdeaSourceDesc");
+					Assert.Equal("订舱单打印格式需要调整为新版抬头", desc.Text);
+					desc.Text = "订舱单打印改用新版抬头";
+					form.Press("UBSave");
+				}
+				// 3 is processed to the end; no satisfaction is chosen again
+				using(frmIdeaMng form = new frmIdeaMng().Open("M", "3"))
+				{
+					form.Get<UltraTextEditor>("UTEIdeaSourceDesc").Text = "费用报表导出Excel时报错, 已修正";
+					form.Press("UBSave");
+				}
+				Assert.Equal(new[] { "修改成功!", "修改成功!" }, a.Texts);
 			}
 			DataRow idea = Idea("2");
 			Assert.Equal("订舱单打印改用新版抬头", idea["IdeaSourceDesc"]);
 			Assert.Equal("admin", idea["CreatorID"]);
 			Assert.Equal("系统管理员", idea["CreatorName"]);
+			Assert.Equal(new object[] { "费用报表导出Excel时报错, 已修正", 90 }, new[] { Idea("3")["IdeaSourceDesc"], Idea("3")["DOS"] });
 		}
 
 		[Fact]
@@ -197,6 +206,32 @@ namespace WinRD.Tests
 				form.Press("UBDetail");
 			}
 			Assert.Equal("2,3", shown);
+		}
+		#endregion
+
+		#region 保存失败
+		[Fact]
+		public void Save_WhenWritingTheRecordFails_ShowsTheError()
+		{
+			using(DialogAnswerer a = new DialogAnswerer(DialogResult.OK))
+			{
+				using(frmIdeaMng form = new frmIdeaMng().Open("M", "2"))
+				{
+					form.Get<DataSet>("dsIdeaSource").Tables["IdeaSource"].Clear();
+					form.Press("UBSave");
+				}
+				using(frmIdeaProcess form = new frmIdeaProcess().Open("S", "1"))
+				{
+					form.Get<DataSet>("dsIdeaSource").Tables["IdeaSource"].Clear();
+					form.Press("UBSave");
+				}
+				using(frmFunctionPointMng form = new frmFunctionPointMng().Open("M", "2"))
+				{
+					form.Get<DataSet>("dsFunctionPoint").Tables["FunctionPoint"].Clear();
+					form.Press("UBSave");
+				}
+				Assert.Equal(3, a.Texts.Count(t => t.StartsWith("保存失败！")));
+			}
 		}
 		#endregion
 
