@@ -818,16 +818,16 @@ namespace DormeVan.WinRD
             serviceCode = frmMain.ServiceCode;
             DormeVan.WinMain.Helper.InitUltraGrid(UGIdeaSource, "需求列表");
 
-            Infragistics.Win.ValueListsCollection theventer = UGIdeaSource.DisplayLayout.ValueLists;
-            Infragistics.Win.ValueList theflag_1;
+            Infragistics.Win.ValueListsCollection valueLists = UGIdeaSource.DisplayLayout.ValueLists;
+            Infragistics.Win.ValueList processFlagList;
             // This list is registered here, before the first bind, so that
             // UGIdeaSource_InitializeLayout can attach it to the ProcessTypeID column.
-            theflag_1 = theventer.Add("ProcessFlag");
+            processFlagList = valueLists.Add("ProcessFlag");
             foreach (System.Data.DataRow dr in frmMain.memoryDB.Tables["ProcessFlag"].Rows)
             {
                 // ID is the stored value and DefCN the shown text, so ProcessTypeID cells display
                 // the DefCN label instead of the raw ID.
-                theflag_1.ValueListItems.Add(dr["ID"].ToString(), dr["DefCN"].ToString());
+                processFlagList.ValueListItems.Add(dr["ID"].ToString(), dr["DefCN"].ToString());
             }  
 		}          
 
@@ -937,19 +937,19 @@ namespace DormeVan.WinRD
             
             // Value is the DataValue of the checked item. Any value other than the first two,
             // including none checked, falls through to the company filter.
-            string radindex = Convert.ToString(UOSIdeaSource.Value);
-            if (radindex == "AllIdeasource")
+            string ideaSourceScope = Convert.ToString(UOSIdeaSource.Value);
+            if (ideaSourceScope == "AllIdeasource")
                 strTmpWhere = "1=1";
-            else if (radindex == "OwnIdeasource")
+            else if (ideaSourceScope == "OwnIdeasource")
                 strTmpWhere = " CreatorID = '" + EscapeSqlValue(operatorID) + "' AND CustomerCode = '" + EscapeSqlValue(serviceCode) + "'";
             else
                 strTmpWhere = " CustomerCode = '" + EscapeSqlValue(serviceCode) + "'";
 
             // Any value other than "All" or "NoComfirm" selects closed entries only.
-            string radindex2 = Convert.ToString(UOSIdeaSourceType.Value);
-            if (radindex2 == "All")
+            string confirmState = Convert.ToString(UOSIdeaSourceType.Value);
+            if (confirmState == "All")
                 strTmpWhere2 = "1=1";
-            else if (radindex2 == "NoComfirm")
+            else if (confirmState == "NoComfirm")
                 strTmpWhere2 = " IsComfirm = 0";
             else
                 strTmpWhere2 = " IsComfirm = 1";
@@ -959,7 +959,6 @@ namespace DormeVan.WinRD
             strWhere = string.Format("WHERE ({0}) AND ({1})", strTmpWhere, strTmpWhere2);
 
             //"需求列表"更细
-            dsIdeaSource = new IdeaSourceData();
             dsIdeaSource = WSLayer.GetIdeaSourceByCondition(strWhere);
             LoadUGIdeaSource();
         }

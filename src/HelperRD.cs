@@ -356,10 +356,9 @@ namespace DormeVan.WinRD
         /// <returns>得到的箱量信息字符串。</returns>
         public static string GetJobGoodsVolume(System.Data.DataSet dsCJobGoods)
         {
-            System.Collections.Hashtable ht = new System.Collections.Hashtable();
+            System.Collections.Hashtable countBySize = new System.Collections.Hashtable();
 
             string containerSizeID;
-            int num;
 
             foreach (System.Data.DataRow dr in dsCJobGoods.Tables["CJobGoods"].Rows)
             {
@@ -371,15 +370,13 @@ namespace DormeVan.WinRD
 
                 // Containers are counted per size ID. Rows whose size is DBNull all fall under the
                 // key that GetDBString returns for null, so they are counted together.
-                if (ht.ContainsKey(containerSizeID))
+                if (countBySize.ContainsKey(containerSizeID))
                 {
-                    num = System.Convert.ToInt32(ht[containerSizeID]);
-                    num++;
-                    ht[containerSizeID] = num;
+                    countBySize[containerSizeID] = System.Convert.ToInt32(countBySize[containerSizeID]) + 1;
                 }
                 else
                 {
-                    ht[containerSizeID] = 1;
+                    countBySize[containerSizeID] = 1;
                 }
             }
 
@@ -387,10 +384,10 @@ namespace DormeVan.WinRD
 
             // Hashtable gives no order, so the size groups can come out in any order, for example
             // "2X<size>,1X<size>". Callers should not rely on the order of the parts.
-            foreach (string key in ht.Keys)
+            foreach (string key in countBySize.Keys)
             {
                 if (result != "") result += ",";
-                result += ht[key].ToString();
+                result += countBySize[key].ToString();
                 result += "X" + WinMain.Helper.GetCodeTableDefCN("ContainerSize", key);
             }
 
@@ -476,9 +473,6 @@ namespace DormeVan.WinRD
             dv.Table = dsCJobBalanceInfo.Tables["CJobBalanceInfo"];
             dv.RowFilter = "BalanceDirectionID='Payout'";
 
-            decimal amount2;
-            string moneyTypeID2;
-
             foreach (System.Data.DataRowView drv in dv)
             {
                 if (drv.Row.RowState == System.Data.DataRowState.Deleted) continue;
@@ -495,12 +489,12 @@ namespace DormeVan.WinRD
                 {
                     continue;
                 }
-                amount2 = DormeVan.Common.GHelper.GetDBDecimal(drv["Amount"]);
-                moneyTypeID2 = DormeVan.Common.GHelper.GetDBString(drv["MoneyTypeID"]);
+                amount = DormeVan.Common.GHelper.GetDBDecimal(drv["Amount"]);
+                moneyTypeID = DormeVan.Common.GHelper.GetDBString(drv["MoneyTypeID"]);
 
                 // Payout rows use the same conversion as income. Deleted rows are skipped here as
                 // well.
-                sum -= amount2 * WinMain.Helper.GetExchangeRate(moneyTypeID2);
+                sum -= amount * WinMain.Helper.GetExchangeRate(moneyTypeID);
             }
 
             return sum;

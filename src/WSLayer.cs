@@ -175,7 +175,7 @@ namespace DormeVan.WinRD
 		/// <returns>账户ID</returns>
 		public static string NewAccountID()
 		{
-			string str = string.Empty;
+			string accountID = string.Empty;
 
 			DormeVanService.ServiceWse ws = GetWebServiceReference();
 
@@ -183,7 +183,7 @@ namespace DormeVan.WinRD
 			// so moving the general catch above them would swallow them under the generic message.
 			try
 			{
-				str = ws.NewAccountID();
+				accountID = ws.NewAccountID();
 			}
 			catch(System.Net.WebException ex)
 			{
@@ -199,7 +199,7 @@ namespace DormeVan.WinRD
 			}	
 
 			// Empty string on any failure, after the error has already been shown to the user.
-			return str;
+			return accountID;
 		}
 		/// <summary>
 		/// 按账户ID取账户数据
@@ -407,13 +407,13 @@ namespace DormeVan.WinRD
 		public static string NewCJobID(string branchID)
 		{
 			// Initialised to "" so a failed call returns an empty ID, the same as NewAccountID.
-			string str = "";
+			string cjobID = "";
 
 			DormeVanService.ServiceWse ws = GetWebServiceReference();
 
 			try
 			{
-				str = ws.NewCJobID(branchID);
+				cjobID = ws.NewCJobID(branchID);
 			}
 			catch(System.Net.WebException ex)
 			{
@@ -428,7 +428,7 @@ namespace DormeVan.WinRD
 				HandleWebServicesException(WebServicesExceptionType.Exception);
 			}	
 
-			return str;
+			return cjobID;
 		} 
 
 		/// <summary>
@@ -1900,13 +1900,12 @@ namespace DormeVan.WinRD
 		#region VJob
 		#region VJobBalance
 		/// <summary>
-		/// 取CFee数据
+		/// 取VJobBalance数据
 		/// </summary>
 		/// <param name="condition">查询条件</param>
 		/// <returns>数据集</returns>
 		public static System.Data.DataSet GetVJobBalanceByCondition(string condition)
 		{
-			// The summary says CFee, but the call is GetVJobBalanceByCondition.
 			System.Data.DataSet ds = null;
 
 			DormeVanService.ServiceWse ws = GetWebServiceReference();
@@ -1938,7 +1937,7 @@ namespace DormeVan.WinRD
 
 		/// <summary>
 		/// Every web method uses this overload, so each call authenticates with frmMain.guid. That
-		/// guid is presumably set at logon and must be set before any call here.
+		/// guid is set by Program.Start and must be set before any call here.
 		/// </summary>
 		private static DormeVanService.ServiceWse GetWebServiceReference()
 		{
@@ -1955,10 +1954,10 @@ namespace DormeVan.WinRD
 		{
 			DormeVanService.ServiceWse ws = new DormeVanService.ServiceWse();
 
-			string str = System.Configuration.ConfigurationSettings.AppSettings[frmMain.c_ServiceUriKey];
+			string serviceUri = System.Configuration.ConfigurationSettings.AppSettings[frmMain.c_ServiceUriKey];
 
-			if(str != null)
-				ws.Url = str; 
+			if(serviceUri != null)
+				ws.Url = serviceUri; 
 			else
 				ws.Url = @"http://localhost/iCargo_WebService/Service.asmx";
 			//使用时请改为当前服务器地址
@@ -1988,15 +1987,15 @@ namespace DormeVan.WinRD
 
 			// The URI lookup goes through WebServicesLayer, not this class. Changing this to call
 			// a wrapper here could recurse back into GetWebServiceReference.
-			string str = WebServicesLayer.GetSysParmValueBySysParmID("CMSUri");
+			string serviceUri = WebServicesLayer.GetSysParmValueBySysParmID("CMSUri");
 
 			// Only the system parameter is checked for an empty string. An empty app setting value
 			// would still be assigned to Url below.
-			if(str == null || str == "")
-				str = System.Configuration.ConfigurationSettings.AppSettings[frmMain.c_ServiceUriKey];
+			if(serviceUri == null || serviceUri == "")
+				serviceUri = System.Configuration.ConfigurationSettings.AppSettings[frmMain.c_ServiceUriKey];
 
-			if(str != null)
-				ws.Url = str; 
+			if(serviceUri != null)
+				ws.Url = serviceUri; 
 			else
 				ws.Url = @"http://localhost/iCargo_WebService/Service.asmx";
 			//使用时请改为当前服务器地址

@@ -358,8 +358,8 @@ namespace DormeVan.WinRD
 		 // The grid looks up the list by the exact key added in InitUGList; if this runs before
 		 // that list exists, ValueLists["FunctionPoint"] has nothing to return, so the feature
 		 // column cannot map IDs to names.
-		 e.Layout.Bands[0].Columns["FunctionPointID"].ValueList =(Infragistics.Win.IValueList)(e.Layout.ValueLists["FunctionPoint"]);
-		 e.Layout.Bands[0].Columns["Principal"].ValueList =(Infragistics.Win.IValueList)(e.Layout.ValueLists["Operator"]);
+		 e.Layout.Bands[0].Columns["FunctionPointID"].ValueList = e.Layout.ValueLists["FunctionPoint"];
+		 e.Layout.Bands[0].Columns["Principal"].ValueList = e.Layout.ValueLists["Operator"];
 		}
 
 	}

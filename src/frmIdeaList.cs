@@ -535,10 +535,10 @@ namespace DormeVan.WinRD
 		{
 			this.UGList.Text = "客户需求信息列表";
 			ValueListsCollection valueLists = this.UGList.DisplayLayout.ValueLists;
-			ValueList list0 = valueLists.Add("Operator");
+			ValueList operatorList = valueLists.Add("Operator");
 
 			foreach(DataRow drOperator in frmMain.memoryDB.Tables["Operator"].Rows)
-				list0.ValueListItems.Add(drOperator["OperatorID"].ToString(), drOperator["OperatorName"].ToString());
+				operatorList.ValueListItems.Add(drOperator["OperatorID"].ToString(), drOperator["OperatorName"].ToString());
 		}
 
 		protected override void LoadUGList(string queryString)
@@ -568,7 +568,7 @@ namespace DormeVan.WinRD
 		{
 			// Shows operator names instead of stored IDs, using the "Operator" value list filled
 			// in InitUGList; the two keys must match.
-			e.Layout.Bands[0].Columns["ProcessName"].ValueList = (IValueList)e.Layout.ValueLists["Operator"];
+			e.Layout.Bands[0].Columns["ProcessName"].ValueList = e.Layout.ValueLists["Operator"];
 		}
 
 		private void UBNew_Click(object sender, System.EventArgs e)

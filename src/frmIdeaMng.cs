@@ -1465,16 +1465,16 @@ namespace DormeVan.WinRD
 
 		private void LoadUGFunction()
 		{
-			string row;
-			string id = "";
+			string functionPointID;
+			string idList = "";
 			string conditionFun="";
 			string conditionFunPoint;
-			foreach (System.Data.DataRow rows in dsFunction.Tables["IdeaFunction"].Rows)
+			foreach (System.Data.DataRow dr in dsFunction.Tables["IdeaFunction"].Rows)
 			{
-				row = rows["FunctionPointID"].ToString();
-				id = id + row + ",";
+				functionPointID = dr["FunctionPointID"].ToString();
+				idList = idList + functionPointID + ",";
 			}
-			conditionFun = id.Remove(id.LastIndexOf(","),1); 
+			conditionFun = idList.Remove(idList.LastIndexOf(","),1); 
 			conditionFunPoint = "WHERE FunctionPointID in ("+conditionFun+")"; 
 			dsFunctionPoint = WSLayer.GetFunctionPointByCondition(conditionFunPoint);
 			UGFunction.DataSource = dsFunctionPoint.Tables["FunctionPoint"].DefaultView;
@@ -1689,10 +1689,9 @@ namespace DormeVan.WinRD
 		{
 			if (UCContact.Value == null) // 清空或输入到一半时没有联系人
 				return;
-			dsOperator = new OperatorData();
 			string operatorid = UCContact.Value.ToString();
-			string ip = "WHERE OperatorID = '" + operatorid.Replace("'", "''") + "'";
-			dsOperator = WebServicesLayer.GetOperatorByCondition(ip);
+			string operatorCondition = "WHERE OperatorID = '" + operatorid.Replace("'", "''") + "'";
+			dsOperator = WebServicesLayer.GetOperatorByCondition(operatorCondition);
 			System.Data.DataRow operatorown = dsOperator.Tables["Operator"].Rows[0];
 			UTEContactTel.Text = GHelper.GetDBString(operatorown["Phone"]);
 

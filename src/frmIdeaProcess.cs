@@ -1104,20 +1104,20 @@ namespace DormeVan.WinRD
 		/// </summary>
 		public void LoadUGIdeaSourceSplit()
 		{
-			string FunctionPointID="";
-			string DataStr="";
-			string DataName="";
+			string functionPointID="";
+			string idList="";
+			string inList="";
 			string strWhere;
 			foreach (System.Data.DataRow dr in dsFunction.Tables["IdeaFunction"].Rows)
 			{
-				FunctionPointID=dr["FunctionPointID"].ToString();
-				DataStr=DataStr+FunctionPointID+",";
+				functionPointID=dr["FunctionPointID"].ToString();
+				idList=idList+functionPointID+",";
 			}	
 			// Takes off the trailing comma, so "3,7," becomes "3,7". The IDs are joined into the
 			// IN list unquoted. With no rows LastIndexOf returns -1 and Remove throws, which is
 			// why SetDefaultValue only calls this when IdeaFunction has rows.
-			DataName=DataStr.Remove(DataStr.LastIndexOf(","),1);
-			strWhere="WHERE FunctionPointID in ("+DataName+")";
+			inList=idList.Remove(idList.LastIndexOf(","),1);
+			strWhere="WHERE FunctionPointID in ("+inList+")";
 			dsFunctionPoint=WSLayer.GetFunctionPointByCondition(strWhere);				
 			UGIdeaSourceSplit.DataSource=dsFunctionPoint.Tables["FunctionPoint"].DefaultView;
 			UGIdeaSourceSplit.DataBind();
@@ -1284,8 +1284,8 @@ namespace DormeVan.WinRD
 				string filePath=sfd.FileName;//文件路径
 				// FileContent is expected to hold compressed bytes. UpZipByteToFile unpacks them
 				// to the chosen path.
-				byte[] o=(byte[])drIdeaSourceFile["FileContent"];
-				WinMain.Helper.UpZipByteToFile(o,filePath);
+				byte[] fileContent=(byte[])drIdeaSourceFile["FileContent"];
+				WinMain.Helper.UpZipByteToFile(fileContent,filePath);
 				System.Windows.Forms.MessageBox.Show(this,"文件下载成功，可以到保存的目录中去查看！");
 			}
 
@@ -1309,8 +1309,8 @@ namespace DormeVan.WinRD
 			}
 			catch(System.Exception ex)
 			{
-				string s="frmIdeaSourcrSplit.UBSet_Click:"+ex.ToString();
-				DormeVan.SystemFrameworks.UserLog.Write(s);
+				string log="frmIdeaSourcrSplit.UBSet_Click:"+ex.ToString();
+				DormeVan.SystemFrameworks.UserLog.Write(log);
 			
 			}
 		}

@@ -353,14 +353,14 @@ namespace DormeVan.WinRD
 			this.UGList.Text = "发布计划相关功能点列表";
 
 			// 先读取功能点数据集
-			string fname = string.Empty;
+			string condition = string.Empty;
 			// The plan id is quoted as a SQL string literal, so each single quote is doubled to
 			// stop it ending the literal early. A null id becomes an empty string through the + ""
 			// concatenation.
-			fname = " WHERE ReleasePlanID = '" + (this.id + "").Replace("'", "''") + "'";
-			fname = this.QueryStringPreProcess(fname);
+			condition = " WHERE ReleasePlanID = '" + (this.id + "").Replace("'", "''") + "'";
+			condition = this.QueryStringPreProcess(condition);
 
-			dsFunctionPoint = (System.Data.DataSet)WSLayer.GetFunctionPointByCondition(fname);
+			dsFunctionPoint = WSLayer.GetFunctionPointByCondition(condition);
 			// Binds the view of the table named "FunctionPoint". If the returned set has no such
 			// table, this line throws.
 			this.UGList.DataSource = dsFunctionPoint.Tables["FunctionPoint"].DefaultView;
