@@ -29,7 +29,7 @@ namespace DormeVan.WinRD
         private UltraTextEditor UTEConsumptionDesc;
         public ComboBoxHz2Py UCFunctionPoint;
         private UltraNumericEditor UNEHour;
-        public UltraDateTimeEditor UDTState;
+        public UltraDateTimeEditor UDTStatDate;
         public ComboBoxHz2Py UCPrincipal;
         public string functionID;
 
@@ -40,7 +40,7 @@ namespace DormeVan.WinRD
         private DataSet dsConsumption = new ConsumptionData();
         private DataSet dsFunction = new FunctionPointData();
         private DataSet dsFunctionPoint = new FunctionPointData();
-        private decimal oldactualworkload = new System.Decimal(0);
+        private decimal oldconsumptionhours = new System.Decimal(0);
         private string oldfunctionpointid = string.Empty;
 
         public frmConsumptionMng()
@@ -130,13 +130,13 @@ namespace DormeVan.WinRD
             this.UNEHour = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
-            this.UDTState = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.UDTStatDate = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.GBConsumption.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.UCPrincipal)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.UTEConsumptionDesc)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.UCFunctionPoint)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.UNEHour)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.UDTState)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.UDTStatDate)).BeginInit();
             this.SuspendLayout();
             // 
             // UBSave
@@ -162,7 +162,7 @@ namespace DormeVan.WinRD
             this.GBConsumption.Controls.Add(this.UNEHour);
             this.GBConsumption.Controls.Add(this.ultraLabel2);
             this.GBConsumption.Controls.Add(this.ultraLabel1);
-            this.GBConsumption.Controls.Add(this.UDTState);
+            this.GBConsumption.Controls.Add(this.UDTStatDate);
             this.GBConsumption.Location = new System.Drawing.Point(8, 40);
             this.GBConsumption.Name = "GBConsumption";
             this.GBConsumption.Size = new System.Drawing.Size(420, 208);
@@ -429,19 +429,19 @@ namespace DormeVan.WinRD
             this.ultraLabel1.TabIndex = 106;
             this.ultraLabel1.Text = "日    期：";
             // 
-            // UDTState
+            // UDTStatDate
             // 
             appearance8.FontData.Name = "Microsoft Sans Serif";
-            this.UDTState.Appearance = appearance8;
-            this.UDTState.DateTime = new System.DateTime(1753, 1, 1, 0, 0, 0, 0);
-            this.UDTState.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Office2000;
-            this.UDTState.Location = new System.Drawing.Point(72, 23);
-            this.UDTState.Name = "UDTState";
-            this.UDTState.Size = new System.Drawing.Size(120, 23);
-            this.UDTState.TabIndex = 105;
-            this.UDTState.TabStop = false;
-            this.UDTState.Tag = "";
-            this.UDTState.Value = null;
+            this.UDTStatDate.Appearance = appearance8;
+            this.UDTStatDate.DateTime = new System.DateTime(1753, 1, 1, 0, 0, 0, 0);
+            this.UDTStatDate.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Office2000;
+            this.UDTStatDate.Location = new System.Drawing.Point(72, 23);
+            this.UDTStatDate.Name = "UDTStatDate";
+            this.UDTStatDate.Size = new System.Drawing.Size(120, 23);
+            this.UDTStatDate.TabIndex = 105;
+            this.UDTStatDate.TabStop = false;
+            this.UDTStatDate.Tag = "";
+            this.UDTStatDate.Value = null;
             // 
             // frmConsumptionMng
             // 
@@ -459,7 +459,7 @@ namespace DormeVan.WinRD
             ((System.ComponentModel.ISupportInitialize)(this.UTEConsumptionDesc)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.UCFunctionPoint)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.UNEHour)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.UDTState)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.UDTStatDate)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -508,7 +508,7 @@ namespace DormeVan.WinRD
                 // it for the user to choose.
                 UCFunctionPoint.Value = functionID;
                 UCPrincipal.Value = WinMain.frmMain.operatorID;
-                UDTState.Value = WinMain.Helper.GetSysTime();
+                UDTStatDate.Value = WinMain.Helper.GetSysTime();
             }
             if ("N" == base.mode)
             {
@@ -519,7 +519,7 @@ namespace DormeVan.WinRD
                 dsConsumption.Tables["Consumption"].Rows.Add(drConsumption);
 
                 UCPrincipal.Value = WinMain.frmMain.operatorID;
-                UDTState.Value = WinMain.Helper.GetSysTime();
+                UDTStatDate.Value = WinMain.Helper.GetSysTime();
             }
             if ("M" == base.mode)
             {
@@ -535,7 +535,7 @@ namespace DormeVan.WinRD
             // fetched entry in M.
             DataRow drConsumption = dsConsumption.Tables["Consumption"].Rows[0];
 
-            drConsumption["StatDate"] = Helper.GetControlValue(UDTState);
+            drConsumption["StatDate"] = Helper.GetControlValue(UDTStatDate);
             drConsumption["Principal"] = Helper.GetControlValue(UCPrincipal);
             drConsumption["FunctionPointID"] = Helper.GetControlValue(UCFunctionPoint);
             drConsumption["ConsumptionHours"] = Helper.GetControlValue(UNEHour);
@@ -555,14 +555,14 @@ namespace DormeVan.WinRD
             DataRow drConsumption = dsConsumption.Tables["Consumption"].Rows[0];
             
         
-            UDTState.Value = GHelper.GetDBDateTime(drConsumption["StatDate"]);
+            UDTStatDate.Value = GHelper.GetDBDateTime(drConsumption["StatDate"]);
             UCPrincipal.Value = GHelper.GetDBString(drConsumption["Principal"]);
             UCFunctionPoint.Value = GHelper.GetDBString(drConsumption["FunctionPointID"]);
             UNEHour.Value = GHelper.GetDBDecimal(drConsumption["ConsumptionHours"]);
             UTEConsumptionDesc.Text = GHelper.GetDBString(drConsumption["ConsumptionDesc"]);
             // Stores the hours and the function point as loaded so a later save in edit mode can
             // apply the difference. In other modes they stay 0 and empty.
-            oldactualworkload = GHelper.GetDBDecimal(drConsumption["ConsumptionHours"]);
+            oldconsumptionhours = GHelper.GetDBDecimal(drConsumption["ConsumptionHours"]);
             oldfunctionpointid = GHelper.GetDBString(drConsumption["FunctionPointID"]);
         }
 
@@ -596,16 +596,16 @@ namespace DormeVan.WinRD
                 {
                     DataSet dsOldFunctionPoint = WSLayer.GetFunctionPointByFunctionPointID(oldfunctionpointid);
                     DataRow drOldFunctionPoint = dsOldFunctionPoint.Tables["FunctionPoint"].Rows[0];
-                    drOldFunctionPoint["ActualWorkload"] = GHelper.GetDBDecimal(drOldFunctionPoint["ActualWorkload"]) - oldactualworkload;
+                    drOldFunctionPoint["ActualWorkload"] = GHelper.GetDBDecimal(drOldFunctionPoint["ActualWorkload"]) - oldconsumptionhours;
                     WSLayer.SaveFunctionPoint(dsOldFunctionPoint);
-                    oldactualworkload = 0;
+                    oldconsumptionhours = 0;
                 }
                 // Edit mode adds only the change. Example: ActualWorkload 10, old hours 3, new
                 // hours 5 gives 10 + 5 - 3 = 12.
-                newactualworkload = GHelper.GetDBDecimal(drFunctionPoint["ActualWorkload"]) + GHelper.GetDBDecimal(dsConsumption.Tables[0].Rows[0]["ConsumptionHours"])-oldactualworkload;
+                newactualworkload = GHelper.GetDBDecimal(drFunctionPoint["ActualWorkload"]) + GHelper.GetDBDecimal(dsConsumption.Tables[0].Rows[0]["ConsumptionHours"])-oldconsumptionhours;
                 drFunctionPoint["ActualWorkload"] = newactualworkload;
                 // The hours and point just saved are what the next save in this dialog changes.
-                oldactualworkload = GHelper.GetDBDecimal(dsConsumption.Tables[0].Rows[0]["ConsumptionHours"]);
+                oldconsumptionhours = GHelper.GetDBDecimal(dsConsumption.Tables[0].Rows[0]["ConsumptionHours"]);
                 oldfunctionpointid = functionpointid;
             }
             WSLayer.SaveFunctionPoint(dsFunctionPoint);

@@ -76,8 +76,8 @@ namespace DormeVan.WinRD
         DataSet dsModule        = new ModuleData();
         DataSet dsRelease       = new ReleasePlanData();
         DataSet dsReleasePlan   = new ReleasePlanData();
-        DataSet dsIdeaSource    = new IdeaFunctionData();
-        DataSet dsIdeaSource2   = new IdeaSourceData();
+        DataSet dsIdeaFunction  = new IdeaFunctionData();
+        DataSet dsIdeaSource    = new IdeaSourceData();
         DataSet dsConsumption   = new ConsumptionData();
         DataSet dsConsumption2  = new ConsumptionData();
 
@@ -1375,12 +1375,12 @@ namespace DormeVan.WinRD
                 string sFilterSource = "WHERE FunctionPointID = '" + EscapeSql(this.id) + "'";
                 string sFilterConsumption = "WHERE FunctionPointID = '" + EscapeSql(this.id) + "'";
                 this.dsFunctionPoint = WSLayer.GetFunctionPointByFunctionPointID(this.id);
-                this.dsIdeaSource = WSLayer.GetIdeaFunctionByCondition(sFilterSource);
+                this.dsIdeaFunction = WSLayer.GetIdeaFunctionByCondition(sFilterSource);
                 this.dsConsumption = WSLayer.GetConsumptionByCondition(sFilterConsumption);
                 
                 // The grids are bound only when related rows exist. With no rows, the grid keeps
                 // its previous binding.
-                if (dsIdeaSource.Tables["IdeaFunction"].Rows.Count !=0)
+                if (dsIdeaFunction.Tables["IdeaFunction"].Rows.Count !=0)
                     this.LoadIdeaSource();
                 if (dsConsumption.Tables["Consumption"].Rows.Count !=0)
                     this.LoadConsumption();
@@ -1396,15 +1396,15 @@ namespace DormeVan.WinRD
         /// </summary>
         private void LoadIdeaSource()
         {
-            String id;
+            String ideaSourceID;
             String idAll="";
             String idAll2;
             String sFilter;
 
-            foreach (DataRow one in dsIdeaSource.Tables["IdeaFunction"].Rows)
+            foreach (DataRow one in dsIdeaFunction.Tables["IdeaFunction"].Rows)
             {
-                id = one["IdeaSourceID"].ToString();
-                idAll = idAll + id + ",";
+                ideaSourceID = one["IdeaSourceID"].ToString();
+                idAll = idAll + ideaSourceID + ",";
             }
             // The trailing comma is cut off the joined ID list. This method is only called when
             // the IdeaFunction table has rows, so the list always ends in a comma here. For IDs 5
@@ -1414,8 +1414,8 @@ namespace DormeVan.WinRD
             // IdeaSourceID values that are valid unquoted in the query.
             sFilter = "WHERE IdeaSourceID in (" + idAll2 + ")";
             
-            dsIdeaSource2 = WSLayer.GetIdeaSourceByCondition(sFilter);
-            this.UGIdeaSource.DataSource = dsIdeaSource2.Tables["IdeaSource"].DefaultView;
+            dsIdeaSource = WSLayer.GetIdeaSourceByCondition(sFilter);
+            this.UGIdeaSource.DataSource = dsIdeaSource.Tables["IdeaSource"].DefaultView;
             this.UGIdeaSource.DataBind();
 			foreach (UltraGridBand band in this.UGIdeaSource.DisplayLayout.Bands) 
 			{ 
@@ -1743,8 +1743,8 @@ namespace DormeVan.WinRD
         {
             // The grid stores IDs but shows the matching names from the value lists that
             // InitControl fills.
-            e.Layout.Bands[0].Columns["FunctionPointID"].ValueList = (IValueList)e.Layout.ValueLists["FunctionPoint"];
-            e.Layout.Bands[0].Columns["Principal"].ValueList = (IValueList)e.Layout.ValueLists["Operator"];
+            e.Layout.Bands[0].Columns["FunctionPointID"].ValueList = e.Layout.ValueLists["FunctionPoint"];
+            e.Layout.Bands[0].Columns["Principal"].ValueList = e.Layout.ValueLists["Operator"];
         }
         #endregion
 

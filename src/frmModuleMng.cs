@@ -27,7 +27,7 @@ namespace DormeVan.WinRD
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
         private System.Windows.Forms.ListBox LBModuleName;
         private System.Data.DataSet dsModule = null;
-        private System.Data.DataSet dsModule2 = null;
+        private System.Data.DataSet dsProductModules = null;
 
         #endregion
 
@@ -520,18 +520,16 @@ namespace DormeVan.WinRD
 
         private void UCProductName_ValueChanged(object sender, EventArgs e)
         {
-            dsModule2 = new DormeVan.Common.Data.ModuleData();
+            string productID = Convert.ToString(UCProductName.Value);
 
-            string strValue = Convert.ToString(UCProductName.Value);
-
-            string strCondition = "WHERE ProductID = '" + strValue.Replace("'", "''") + "'";
-            dsModule2 = WSLayer.GetModuleByCondition(strCondition);
+            string strCondition = "WHERE ProductID = '" + productID.Replace("'", "''") + "'";
+            dsProductModules = WSLayer.GetModuleByCondition(strCondition);
 
             LBModuleName.Items.Clear();
-            for (int i = 0; i < dsModule2.Tables["Module"].Rows.Count; i++)
+            for (int i = 0; i < dsProductModules.Tables["Module"].Rows.Count; i++)
             {
 
-                LBModuleName.Items.Add(dsModule2.Tables["Module"].Rows[i]["ModuleName"].ToString());
+                LBModuleName.Items.Add(dsProductModules.Tables["Module"].Rows[i]["ModuleName"].ToString());
             }
         }
 	}

@@ -32,7 +32,7 @@ namespace DormeVan.WinRD
         private System.Data.DataSet dsReleasePlan = new DormeVan.Common.Data.ReleasePlanData();
         private System.Data.DataSet dsFunctionPoint = new DormeVan.Common.Data.FunctionPointData();	
 		#endregion
-        private System.Windows.Forms.GroupBox GBConsumption;
+        private System.Windows.Forms.GroupBox GBReleasePlan;
         private Infragistics.Win.Misc.UltraLabel ultraLabel6;
         private Infragistics.Win.Misc.UltraLabel ultraLabel5;
         private Infragistics.Win.Misc.UltraLabel ultraLabel3;
@@ -119,7 +119,7 @@ namespace DormeVan.WinRD
             Infragistics.Win.UltraWinTabControl.UltraTab ultraTab5 = new Infragistics.Win.UltraWinTabControl.UltraTab();
             this.UTPCFunction = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.UGFunction = new Infragistics.Win.UltraWinGrid.UltraGrid();
-            this.GBConsumption = new System.Windows.Forms.GroupBox();
+            this.GBReleasePlan = new System.Windows.Forms.GroupBox();
             this.UTEVersion = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.UCEIsPublic = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.UTEReleasePlanID = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
@@ -133,7 +133,7 @@ namespace DormeVan.WinRD
             this.ultraTabSharedControlsPage1 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
             this.UTPCFunction.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.UGFunction)).BeginInit();
-            this.GBConsumption.SuspendLayout();
+            this.GBReleasePlan.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.UTEVersion)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.UTEReleasePlanID)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.UTEVersionDesc)).BeginInit();
@@ -273,23 +273,23 @@ namespace DormeVan.WinRD
             this.UGFunction.TabIndex = 4;
             this.UGFunction.Text = "发布计划相关功能列表";
             // 
-            // GBConsumption
+            // GBReleasePlan
             // 
-            this.GBConsumption.Controls.Add(this.UTEVersion);
-            this.GBConsumption.Controls.Add(this.UCEIsPublic);
-            this.GBConsumption.Controls.Add(this.UTEReleasePlanID);
-            this.GBConsumption.Controls.Add(this.ultraLabel6);
-            this.GBConsumption.Controls.Add(this.UTEVersionDesc);
-            this.GBConsumption.Controls.Add(this.ultraLabel5);
-            this.GBConsumption.Controls.Add(this.ultraLabel3);
-            this.GBConsumption.Controls.Add(this.ultraLabel1);
-            this.GBConsumption.Controls.Add(this.UDTEstReleaseTime);
-            this.GBConsumption.Location = new System.Drawing.Point(12, 44);
-            this.GBConsumption.Name = "GBConsumption";
-            this.GBConsumption.Size = new System.Drawing.Size(636, 168);
-            this.GBConsumption.TabIndex = 74;
-            this.GBConsumption.TabStop = false;
-            this.GBConsumption.Text = "发布计划详情";
+            this.GBReleasePlan.Controls.Add(this.UTEVersion);
+            this.GBReleasePlan.Controls.Add(this.UCEIsPublic);
+            this.GBReleasePlan.Controls.Add(this.UTEReleasePlanID);
+            this.GBReleasePlan.Controls.Add(this.ultraLabel6);
+            this.GBReleasePlan.Controls.Add(this.UTEVersionDesc);
+            this.GBReleasePlan.Controls.Add(this.ultraLabel5);
+            this.GBReleasePlan.Controls.Add(this.ultraLabel3);
+            this.GBReleasePlan.Controls.Add(this.ultraLabel1);
+            this.GBReleasePlan.Controls.Add(this.UDTEstReleaseTime);
+            this.GBReleasePlan.Location = new System.Drawing.Point(12, 44);
+            this.GBReleasePlan.Name = "GBReleasePlan";
+            this.GBReleasePlan.Size = new System.Drawing.Size(636, 168);
+            this.GBReleasePlan.TabIndex = 74;
+            this.GBReleasePlan.TabStop = false;
+            this.GBReleasePlan.Text = "发布计划详情";
             // 
             // UTEVersion
             // 
@@ -422,17 +422,17 @@ namespace DormeVan.WinRD
             this.AutoScaleBaseSize = new System.Drawing.Size(6, 14);
             this.ClientSize = new System.Drawing.Size(666, 443);
             this.Controls.Add(this.UTCFunction);
-            this.Controls.Add(this.GBConsumption);
+            this.Controls.Add(this.GBReleasePlan);
             this.Name = "frmReleasePlanMng";
             this.Text = "frmReleasePlanMng";
             this.Load += new System.EventHandler(this.frmReleasePlanMng_Load);
             this.Controls.SetChildIndex(this.UBSave, 0);
             this.Controls.SetChildIndex(this.UBClose, 0);
-            this.Controls.SetChildIndex(this.GBConsumption, 0);
+            this.Controls.SetChildIndex(this.GBReleasePlan, 0);
             this.Controls.SetChildIndex(this.UTCFunction, 0);
             this.UTPCFunction.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.UGFunction)).EndInit();
-            this.GBConsumption.ResumeLayout(false);
+            this.GBReleasePlan.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.UTEVersion)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.UTEReleasePlanID)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.UTEVersionDesc)).EndInit();
